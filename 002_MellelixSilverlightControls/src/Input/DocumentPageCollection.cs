@@ -1,0 +1,6 @@
+using System.Collections.ObjectModel;
+
+namespace Mellelix.Silverlight.Controls.Input
+{
+    public class DocumentPageCollection : ObservableCollection<DocumentPage> { }
+}

@@ -1,0 +1,4 @@
+namespace Mellelix.Silverlight.Controls.Input
+{
+    public delegate void ValueChangedEventHandler(object sender, ValueChangedEventArgs e);
+}

@@ -1,0 +1,6 @@
+using System.Windows.Input;
+
+namespace Mellelix.Silverlight.Controls.Menu
+{
+    public delegate void MenuItemClickEventHandler(object sender, MouseButtonEventArgs e);
+}

@@ -1,0 +1,12 @@
+namespace Mellelix.Silverlight.Controls.OpenOfficeXML
+{
+    public enum DocumentView
+    {
+        MasterPages,
+        None,
+        Normal,
+        Outline,
+        Print,
+        Web
+    };
+}

@@ -1,0 +1,9 @@
+namespace Mellelix.Silverlight.Controls.OpenOfficeXML
+{
+    public enum PageBorderDisplay
+    {
+        AllPages,
+        FirstPage,
+        NotFirstPage
+    };
+}

@@ -1,0 +1,8 @@
+namespace Mellelix.Silverlight.Controls.OpenOfficeXML
+{
+    public enum PageBorderOffset
+    {
+        Page,
+        Text
+    };
+}

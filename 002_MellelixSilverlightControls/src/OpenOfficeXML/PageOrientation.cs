@@ -1,0 +1,8 @@
+namespace Mellelix.Silverlight.Controls.OpenOfficeXML
+{
+    public enum PageOrientation
+    {
+        Portrait,
+        Landscape
+    }
+}

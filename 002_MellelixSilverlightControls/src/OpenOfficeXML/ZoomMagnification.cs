@@ -1,0 +1,10 @@
+namespace Mellelix.Silverlight.Controls.OpenOfficeXML
+{
+    public enum ZoomMagnification
+    {
+        None,
+        BestFit,
+        FullPage,
+        TextFit
+    };
+}

@@ -1,0 +1,12 @@
+namespace Mellelix.Silverlight.Controls.Ribbon
+{
+    public enum ButtonFormat
+    {
+        Large,
+        LargeWithoutArrow,
+        LargeWideImage,
+        SmallWithText,
+        SmallWithoutArrow,
+        Small
+    };
+}

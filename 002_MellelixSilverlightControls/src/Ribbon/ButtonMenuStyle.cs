@@ -1,0 +1,9 @@
+namespace Mellelix.Silverlight.Controls.Ribbon
+{
+    public enum ButtonMenuStyle
+    {
+        None,
+        Simple,
+        Split
+    };
+}

@@ -1,0 +1,10 @@
+using System.Collections.ObjectModel;
+using System.Windows; 
+ 
+namespace Mellelix.Silverlight.Controls.Ribbon 
+{ 
+    public class ItemsCollection : ObservableCollection<FrameworkElement> 
+    { 
+        public ItemsCollection() { } 
+    } 
+} 

@@ -1,0 +1,12 @@
+using System.Collections.ObjectModel;
+namespace Mellelix.Silverlight.Controls.Ribbon
+{
+    /// <summary>
+    /// Represents a collection of the quick launch 
+    /// buttons that will be rendered in the quick 
+    /// launch bar.
+    /// </summary>
+    public class QuickLaunchButtonCollection : ObservableCollection<RibbonButton>
+    {
+    }
+}
