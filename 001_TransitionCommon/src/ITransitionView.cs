@@ -4,7 +4,8 @@ using System.Windows.Media.Animation;
 namespace TransitionCommon {
 	public enum TransitionCommandType {
 		Animate,
-		Activate
+		Activate,
+		ExecuteOnce
 	}
 
 	public interface ITransitionView {

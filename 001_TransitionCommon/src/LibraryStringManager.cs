@@ -5,7 +5,6 @@ using System.Windows;
 using System.Windows.Resources;
 using System.IO;
 using System.Runtime.Serialization.Json;
-using System.Json;
 
 
 namespace TransitionCommon

@@ -16,7 +16,7 @@ namespace TransitionCommon {
 		}
 
 		public virtual DependencyObject FindItem( string findName ) {
-			return Utility.GetChildByName( this, findName );
+			return Mellelix.Silverlight.Controls.Helper.GetChildByName( this, findName );
 		}
 
 		public virtual void Localize( string lang ) {

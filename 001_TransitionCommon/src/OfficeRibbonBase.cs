@@ -151,7 +151,7 @@ namespace TransitionCommon
                     return dobj;
             }
 
-            DependencyObject res = Utility.GetChildByName(this, name);
+            DependencyObject res = Helper.GetChildByName(this, name);
             if (res != null)
                 return res;            
 

@@ -103,7 +103,7 @@ namespace Mellelix.Silverlight.Controls
         public static Brush GetBrush(Enum brush)
         {
             Brush target = null;
-            using (XmlReader reader = XmlReader.Create(new StringReader(Resources.Brushes)))
+            using (XmlReader reader = XmlReader.Create(new StringReader(Resources.Brushes), new XmlReaderSettings { ConformanceLevel = ConformanceLevel.Fragment }))
             {
                 while (reader.Read())
                 {

@@ -100,7 +100,7 @@ namespace WordTransitionHelper
         private void ComboView_SelectionChanged(object sender, SelectionChangedEventArgs e)
         {
             FrameworkElement fe = GetElement(((ComboView.SelectedItem as TransitionViewMetaData)).ToString());
-            ActivateElement(fe);
+            ActivateView(fe);
         }
 
         private void TransitionPresenter_MouseLeftButtonUp(object sender, MouseButtonEventArgs e)

@@ -7,7 +7,6 @@ using System.Windows.Input;
 using System.Windows.Media.Animation;
 using System.Windows.Resources;
 using Mellelix.Silverlight.Controls;
-using Mellelix.Silverlight.Data;
 using Mellelix.Silverlight.Controls.Menu;
 using System.IO.IsolatedStorage;
 using TransitionCommon;

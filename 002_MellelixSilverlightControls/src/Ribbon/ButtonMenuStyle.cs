@@ -4,6 +4,8 @@ namespace Mellelix.Silverlight.Controls.Ribbon
     {
         None,
         Simple,
-        Split
+        Split,
+        Button,
+        RightArrow
     };
 }

@@ -1,4 +1,5 @@
 using System.Collections.ObjectModel;
+using System.Windows.Controls;
 namespace Mellelix.Silverlight.Controls.Ribbon
 {
     /// <summary>

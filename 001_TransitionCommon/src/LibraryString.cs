@@ -1,0 +1,11 @@
+using System.Xml.Serialization;
+
+namespace TransitionCommon {
+	public class LibraryString {
+		[XmlAttribute]
+		public string Name { get; set; } = "";
+
+		[XmlAttribute]
+		public string Text { get; set; } = "";
+	}
+}

@@ -1,0 +1,6 @@
+using System.Windows.Controls;
+
+namespace TransitionCommon {
+	public class NavButton : Button {
+	}
+}
