@@ -201,12 +201,14 @@ public class ControlsTests
         var paste = (RibbonButton)ribbon.FindName("Paste");
         Menu menu = ribbon.Menus[0];
         Assert.Equal(Visibility.Collapsed, menu.Visibility);
+        Assert.Equal("\u25BE", ((TextBlock)Helper.GetChildByName(paste, RibbonButton.MenuArrow)).Text);
 
         Plugin.MouseDown(paste, new Point());
         Plugin.MouseUp(paste, new Point());
         Plugin.Advance(20);
         Assert.Equal(Visibility.Visible, menu.Visibility);
-        Assert.Equal(paste.ActualHeight, Canvas.GetTop(menu), 3);
+        Point below = paste.TransformToVisual(null).Transform(new Point(0, paste.ActualHeight));
+        Assert.Equal(below, menu.TransformToVisual(null).Transform(new Point()));
         Assert.NotNull(paste.Background);
 
         // a display-only ribbon ignores the mouse, but a sequence still closes the menu

@@ -11,7 +11,7 @@ using System.Windows.Interop;
 namespace SilverlightHost
 {
     // usage: SilverlightHost <app assembly> [key=value,...] [--oob]; commands on stdin:
-    // wait MS | click NAME | over NAME | out NAME | show [NAME] | get NAME PROPERTY | quit
+    // wait MS | click NAME | over NAME | out NAME | show [NAME] | get NAME PROPERTY | uninstall | quit
     static class Program
     {
         static int Main(string[] args)
@@ -40,7 +40,6 @@ namespace SilverlightHost
             Plugin.Start(app, initParams, oob);
             for (string line; !close && (line = Console.ReadLine()) != null;)
             {
-                if (reload) { reload = false; Plugin.Start(app, initParams, oob); }
                 string[] w = line.Trim().Split((char[])null, 3, StringSplitOptions.RemoveEmptyEntries);
                 if (w.Length == 0 || w[0].StartsWith("#")) continue;
                 if (w[0] == "quit") break;
@@ -56,6 +55,7 @@ namespace SilverlightHost
             int ms;
             if (w[0] == "wait" && w.Length == 2 && int.TryParse(w[1], out ms)) { Plugin.Advance(ms); return; }
             if (w[0] == "show" && w.Length == 1) { Console.Write(Plugin.Show(null)); return; }
+            if (w[0] == "uninstall" && w.Length == 1) { Plugin.Uninstall(); Plugin.Advance(0); return; }
             UIElement e = w.Length > 1 ? Plugin.Find(w[1]) : null;
             if (w.Length > 1 && e == null) { Console.WriteLine("no element " + w[1]); return; }
             var fe = e as FrameworkElement;

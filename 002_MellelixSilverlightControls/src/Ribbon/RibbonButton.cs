@@ -147,7 +147,7 @@ namespace Mellelix.Silverlight.Controls.Ribbon
             {
                 buttonMenuStyle = value;
                 if (menuArrow != null)
-                    menuArrow.Text = value == ButtonMenuStyle.None ? "" : value == ButtonMenuStyle.RightArrow ? "\u25B8" : "\u25BE";
+                    menuArrow.Text = value == ButtonMenuStyle.RightArrow ? "\u25B8" : value != ButtonMenuStyle.None || FindMenu() != null ? "\u25BE" : "";
             }
         }
     }

@@ -22,7 +22,6 @@ namespace System.Windows.Media
         public static Color Black { get { return C(0xFF000000); } }
         public static Color White { get { return C(0xFFFFFFFF); } }
         public static Color Transparent { get { return C(0x00FFFFFF); } }
-        public static Color Gray { get { return C(0xFF808080); } }
     }
 
     public abstract class Brush : DependencyObject

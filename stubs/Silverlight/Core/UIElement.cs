@@ -15,11 +15,13 @@ namespace System.Windows
         public static readonly DependencyProperty VisibilityProperty = DependencyProperty.Register<UIElement>("Visibility", typeof(Visibility), Visibility.Visible);
         public static readonly DependencyProperty IsHitTestVisibleProperty = DependencyProperty.Register<UIElement>("IsHitTestVisible", typeof(bool), true);
         public static readonly DependencyProperty ProjectionProperty = DependencyProperty.Register<UIElement>("Projection", typeof(Projection), null);
+        public static readonly DependencyProperty ClipProperty = DependencyProperty.Register<UIElement>("Clip", typeof(Geometry), null);
 
         public double Opacity { get { return (double)GetValue(OpacityProperty); } set { SetValue(OpacityProperty, value); } }
         public Visibility Visibility { get { return (Visibility)GetValue(VisibilityProperty); } set { SetValue(VisibilityProperty, value); } }
         public bool IsHitTestVisible { get { return (bool)GetValue(IsHitTestVisibleProperty); } set { SetValue(IsHitTestVisibleProperty, value); } }
         public Projection Projection { get { return (Projection)GetValue(ProjectionProperty); } set { SetValue(ProjectionProperty, value); } }
+        public Geometry Clip { get { return (Geometry)GetValue(ClipProperty); } set { SetValue(ClipProperty, value); } }
 
         public event MouseButtonEventHandler MouseLeftButtonDown;
         public event MouseButtonEventHandler MouseLeftButtonUp;

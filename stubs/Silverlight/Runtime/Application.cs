@@ -76,7 +76,7 @@ namespace System.Windows
             return true;
         }
 
-        void SetInstallState(InstallState state)
+        internal void SetInstallState(InstallState state)
         {
             InstallState = state;
             if (InstallStateChanged != null) InstallStateChanged(this, EventArgs.Empty);
@@ -89,7 +89,7 @@ namespace System.Windows
 
         public static void LoadComponent(object component, Uri resourceLocator) { XamlLoader.LoadComponent(component, resourceLocator); }
 
-        // "/Assembly;component/path" is an embedded resource, any other relative URI a file of the package (beside the app assembly)
+        // "/Assembly;component/path" is an embedded resource of that assembly, any other relative URI one of the app package (the app assembly)
         public static StreamResourceInfo GetResourceStream(Uri uriResource)
         {
             string s = uriResource.OriginalString;
@@ -101,8 +101,8 @@ namespace System.Windows
                 Assembly a = AppDomain.CurrentDomain.GetAssemblies().FirstOrDefault(x => x.GetName().Name == name) ?? Assembly.Load(name);
                 stream = a.GetManifestResourceStream(s.Substring(c + 11));
             }
-            else if (!uriResource.IsAbsoluteUri && File.Exists(s = Path.Combine(Plugin.AppFolder, s.TrimStart('/'))))
-                stream = new MemoryStream(File.ReadAllBytes(s));
+            else if (!uriResource.IsAbsoluteUri && Current != null)
+                stream = Current.GetType().Assembly.GetManifestResourceStream(s.TrimStart('/'));
             return stream == null ? null : new StreamResourceInfo(stream, null);
         }
 

@@ -44,6 +44,13 @@ namespace System.Windows.Interop
         }
         const string InstallFile = "__Installed";
 
+        // the user removes the installed app: InstallStateChanged with NotInstalled
+        public static void Uninstall()
+        {
+            Installed = false;
+            if (Application.Current != null) Guard(() => Application.Current.SetInstallState(InstallState.NotInstalled));
+        }
+
         // creates the app's Application class and raises Startup; a running app ends first
         public static void Start(Assembly appAssembly, IDictionary<string, string> initParams, bool outOfBrowser)
         {
