@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Diagnostics;
 using System.IO;
 using System.IO.IsolatedStorage;
 using System.Windows;
@@ -103,5 +104,29 @@ public class OutOfBrowserTests : IDisposable
         Start(true);
         Assert.Single(page);
         Assert.StartsWith("error: Unhandled Error in Silverlight Application ", page[0]);
+    }
+
+    // the host run as its users run it; offline = in a network namespace of its own (unshare -rn)
+    static string Host(bool offline, string args, string commands)
+    {
+        string dir = Path.GetDirectoryName(typeof(App).Assembly.Location);
+        string line = $"{Path.Combine(dir, "SilverlightHost.dll")} {Path.Combine(dir, "WordTransitionHelper.dll")} {args}";
+        var p = Process.Start(new ProcessStartInfo(offline ? "unshare" : "dotnet", offline ? "-rn dotnet " + line : line)
+            { RedirectStandardInput = true, RedirectStandardOutput = true });
+        p.StandardInput.Write(commands);
+        p.StandardInput.Close();
+        string output = p.StandardOutput.ReadToEnd();
+        p.WaitForExit();
+        return output;
+    }
+
+    [Fact]
+    public void OfflineOutOfBrowserStartReadsTheCopyInIsolatedStorage()
+    {
+        Host(false, "ResourceZIP=WordResources.zip", "wait 1500\nclick btnInstall\nwait 100\nquit\n");
+        string offline = Host(true, "--oob", "wait 1500\nget percentageText Text\nget btnInstall Content\nuninstall\nquit\n");
+        Assert.Equal("percentageText.Text = 100%\nbtnInstall.Content = Uninstall\n", offline);
+        // uninstalled, the copy is gone: offline there is nothing to read
+        Assert.StartsWith("error: ", Host(true, "--oob", "wait 1500\nquit\n"));
     }
 }
