@@ -18,14 +18,15 @@ namespace TransitionCommon {
 		}
 
 		public override void Activate() {
-			Activate( false );
+			Activate( this.tab.IsContextMenu );
 		}
 
 		public override void Activate( bool setOpacity ) {
 			if ( setOpacity ) {
 				View( setOpacity );
 			}
-			this.tab.ParentRibbon.SelectedTabIndex = this.tab.ParentRibbon.Tabs.IndexOf( this.tab );
+			if ( this.tab.ParentRibbon != null )
+				this.tab.ParentRibbon.SelectedTabIndex = this.tab.ParentRibbon.Tabs.IndexOf( this.tab );
 		}
 
 		public override void View( bool isContext ) {
@@ -39,7 +40,7 @@ namespace TransitionCommon {
 		}
 
 		public override void Deactivate() {
-			Deactivate( false );
+			Deactivate( this.tab.IsContextMenu );
 		}
 
 		public override void Deactivate( bool setOpacity ) {

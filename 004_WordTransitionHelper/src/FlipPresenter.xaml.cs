@@ -58,8 +58,8 @@ namespace WordTransitionHelper
             Word2010BackstageOptionsCtrl.OnAnimatedOut += new EventHandler(BackstageCtrl_OnAnimatedOut);
 
             Views.Add(new TransitionViewMetaData(false, true, false, Word2010BackstageShareEMailCtrl, new Point(455, 55), 0));
-            Word2010BackstageShareCtrl.OnAnimatedIn += new EventHandler(BackstageCtrl_OnAnimatedIn);
-            Word2010BackstageShareCtrl.OnAnimatedOut += new EventHandler(BackstageCtrl_OnAnimatedOut);
+            Word2010BackstageShareEMailCtrl.OnAnimatedIn += new EventHandler(BackstageCtrl_OnAnimatedIn);
+            Word2010BackstageShareEMailCtrl.OnAnimatedOut += new EventHandler(BackstageCtrl_OnAnimatedOut);
 
             Views.Add(new TransitionViewMetaData(false, true, false, Word2010BackstageHelpCtrl, new Point(140, 60), 0));
             Word2010BackstageHelpCtrl.OnAnimatedIn += new EventHandler(BackstageCtrl_OnAnimatedIn);

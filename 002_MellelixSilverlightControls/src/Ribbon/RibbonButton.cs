@@ -97,11 +97,14 @@ namespace Mellelix.Silverlight.Controls.Ribbon
         }
 
         /// <summary>
-        /// Clears the pressed look
+        /// Clears the pressed look and closes the open menu
         /// </summary>
         public void ResetVisualStyle()
         {
             Background = null;
+            Mellelix.Silverlight.Controls.Menu.Menu menu = FindMenu();
+            if (menu != null && menu.Visibility == Visibility.Visible)
+                menu.Hide(false);
         }
 
         public string Text

@@ -48,7 +48,7 @@ namespace Mellelix.Silverlight.Controls.Ribbon
         /// </summary>
         public void SetPathWidthFigures(double width)
         {
-            if (tabHeader != null)
+            if (tabHeader != null && width > 0)
                 tabHeader.Width = width;
         }
 

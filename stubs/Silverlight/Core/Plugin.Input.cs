@@ -20,7 +20,7 @@ namespace System.Windows.Interop
 
         internal static void Invalidate() { dirty = true; }
 
-        internal static void ResetCore() { over.Clear(); focused = null; dirty = true; inPass = false; }
+        internal static void ResetCore() { over.Clear(); focused = null; lastRoot = null; dirty = true; inPass = false; }
 
         // applies templates, sizes the tree, raises Loaded (once an element) and LayoutUpdated
         public static void Layout()
