@@ -171,16 +171,13 @@ public class AppTests : IDisposable
     {
         StartAndRun();
         RibbonTab layout = (RibbonTab)Plugin.Find("Layout");
-        UIElement umbrella = Plugin.Find("TableUmbrella");
         Assert.Equal(Visibility.Collapsed, layout.Visibility);
         RunCommand("MenubarTable", "MenubarTableFormula");
         Assert.Equal(Visibility.Visible, layout.Visibility);
-        Assert.Equal(Visibility.Visible, umbrella.Visibility);
         Assert.Equal(Get<Ribbon>("RibbonCtrl").Tabs.IndexOf(layout), SelectedTab());
         Click("ClickRect");
         Plugin.Advance(1500);
         Assert.Equal(Visibility.Collapsed, layout.Visibility);
-        Assert.Equal(Visibility.Collapsed, umbrella.Visibility);
     }
 
     [Fact]

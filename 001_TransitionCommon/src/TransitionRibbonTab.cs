@@ -25,8 +25,7 @@ namespace TransitionCommon {
 			if ( setOpacity ) {
 				View( setOpacity );
 			}
-			if ( this.tab.ParentRibbon != null )
-				this.tab.ParentRibbon.SelectedTabIndex = this.tab.ParentRibbon.Tabs.IndexOf( this.tab );
+			this.tab.ParentRibbon.SelectedTabIndex = this.tab.ParentRibbon.Tabs.IndexOf( this.tab );
 		}
 
 		public override void View( bool isContext ) {
