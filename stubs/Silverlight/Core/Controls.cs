@@ -18,8 +18,6 @@ namespace System.Windows.Controls
         public static readonly DependencyProperty BackgroundProperty = DependencyProperty.Register<Control>("Background", typeof(Brush), null);
         public static readonly DependencyProperty BorderBrushProperty = DependencyProperty.Register<Control>("BorderBrush", typeof(Brush), null);
         public static readonly DependencyProperty BorderThicknessProperty = DependencyProperty.Register<Control>("BorderThickness", typeof(Thickness), null);
-        public static readonly DependencyProperty PaddingProperty = DependencyProperty.Register<Control>("Padding", typeof(Thickness), null);
-        public static readonly DependencyProperty ForegroundProperty = DependencyProperty.Register<Control>("Foreground", typeof(Brush), new SolidColorBrush(Colors.Black), null, true);
         public static readonly DependencyProperty FontFamilyProperty = DependencyProperty.Register<Control>("FontFamily", typeof(FontFamily), new FontFamily("Portable User Interface"), null, true);
         public static readonly DependencyProperty FontSizeProperty = DependencyProperty.Register<Control>("FontSize", typeof(double), 11.0, null, true);
         public static readonly DependencyProperty FontWeightProperty = DependencyProperty.Register<Control>("FontWeight", typeof(FontWeight), FontWeights.Normal, null, true);
@@ -30,11 +28,8 @@ namespace System.Windows.Controls
         public Brush Background { get { return (Brush)GetValue(BackgroundProperty); } set { SetValue(BackgroundProperty, value); } }
         public Brush BorderBrush { get { return (Brush)GetValue(BorderBrushProperty); } set { SetValue(BorderBrushProperty, value); } }
         public Thickness BorderThickness { get { return (Thickness)GetValue(BorderThicknessProperty); } set { SetValue(BorderThicknessProperty, value); } }
-        public Thickness Padding { get { return (Thickness)GetValue(PaddingProperty); } set { SetValue(PaddingProperty, value); } }
-        public Brush Foreground { get { return (Brush)GetValue(ForegroundProperty); } set { SetValue(ForegroundProperty, value); } }
         public FontFamily FontFamily { get { return (FontFamily)GetValue(FontFamilyProperty); } set { SetValue(FontFamilyProperty, value); } }
         public double FontSize { get { return (double)GetValue(FontSizeProperty); } set { SetValue(FontSizeProperty, value); } }
-        public FontWeight FontWeight { get { return (FontWeight)GetValue(FontWeightProperty); } set { SetValue(FontWeightProperty, value); } }
         public FontSource FontSource { get { return (FontSource)GetValue(FontSourceProperty); } set { SetValue(FontSourceProperty, value); } }
         public bool IsTabStop { get { return (bool)GetValue(IsTabStopProperty); } set { SetValue(IsTabStopProperty, value); } }
 
@@ -95,13 +90,7 @@ namespace System.Windows.Controls
     [ContentProperty("Content")]
     public class ContentControl : Control
     {
-        public static readonly DependencyProperty ContentProperty = DependencyProperty.Register<ContentControl>("Content", typeof(object), null,
-            (d, e) =>
-            {
-                var c = (ContentControl)d;
-                if (e.OldValue is UIElement) ((UIElement)e.OldValue).SetParent(null);
-                if (e.NewValue is UIElement) ((UIElement)e.NewValue).SetParent(c);
-            });
+        public static readonly DependencyProperty ContentProperty = DependencyProperty.Register<ContentControl>("Content", typeof(object), null, UIElement.Adopt);
 
         public object Content { get { return GetValue(ContentProperty); } set { SetValue(ContentProperty, value); } }
 
@@ -153,12 +142,7 @@ namespace System.Windows.Controls
     [ContentProperty("Content")]
     public class UserControl : Control
     {
-        public static readonly DependencyProperty ContentProperty = DependencyProperty.Register<UserControl>("Content", typeof(UIElement), null,
-            (d, e) =>
-            {
-                if (e.OldValue != null) ((UIElement)e.OldValue).SetParent(null);
-                if (e.NewValue != null) ((UIElement)e.NewValue).SetParent(d);
-            });
+        public static readonly DependencyProperty ContentProperty = DependencyProperty.Register<UserControl>("Content", typeof(UIElement), null, UIElement.Adopt);
 
         public UserControl() { IsTabStop = false; }
 
@@ -198,31 +182,15 @@ namespace System.Windows.Controls
         }
     }
 
-    public class ItemCollection : PresentationFrameworkCollection<object>
-    {
-    }
-
-    [ContentProperty("Items")]
     public class ItemsControl : Control
     {
-        public static readonly DependencyProperty ItemsSourceProperty = DependencyProperty.Register<ItemsControl>("ItemsSource", typeof(IEnumerable), null,
-            (d, e) =>
-            {
-                var c = (ItemsControl)d;
-                c.Items.Clear();
-                if (e.NewValue != null) foreach (object o in (IEnumerable)e.NewValue) c.Items.Add(o);
-            });
+        public static readonly DependencyProperty ItemsSourceProperty = DependencyProperty.Register<ItemsControl>("ItemsSource", typeof(IEnumerable), null);
 
-        readonly ItemCollection items = new ItemCollection();
-        public ItemCollection Items { get { return items; } }
         public IEnumerable ItemsSource { get { return (IEnumerable)GetValue(ItemsSourceProperty); } set { SetValue(ItemsSourceProperty, value); } }
     }
 
     public class SelectionChangedEventArgs : RoutedEventArgs
     {
-        public SelectionChangedEventArgs(IList removedItems, IList addedItems) { RemovedItems = removedItems; AddedItems = addedItems; }
-        public IList AddedItems { get; private set; }
-        public IList RemovedItems { get; private set; }
     }
 
     public delegate void SelectionChangedEventHandler(object sender, SelectionChangedEventArgs e);
@@ -237,9 +205,7 @@ namespace System.Windows.Controls
 
     public static class ToolTipService
     {
-        public static readonly DependencyProperty ToolTipProperty = DependencyProperty.RegisterAttached("ToolTip", typeof(object), typeof(ToolTipService), null);
-        public static object GetToolTip(DependencyObject element) { return element.GetValue(ToolTipProperty); }
-        public static void SetToolTip(DependencyObject element, object value) { element.SetValue(ToolTipProperty, value); }
+        public static readonly DependencyProperty ToolTipProperty = DependencyProperty.Register("ToolTip", typeof(object), typeof(ToolTipService), null);
     }
 
     public class ProgressBar : RangeBase
@@ -305,31 +271,11 @@ namespace System.Windows.Controls.Primitives
 
     public class Selector : ItemsControl
     {
-        public static readonly DependencyProperty SelectedIndexProperty = DependencyProperty.Register<Selector>("SelectedIndex", typeof(int), -1,
-            (d, e) => ((Selector)d).Select((int)e.NewValue));
         public static readonly DependencyProperty SelectedItemProperty = DependencyProperty.Register<Selector>("SelectedItem", typeof(object), null,
-            (d, e) => ((Selector)d).Select(((Selector)d).Items.IndexOf(e.NewValue)));
+            (d, e) => { var s = (Selector)d; if (s.SelectionChanged != null) s.SelectionChanged(s, new SelectionChangedEventArgs()); });
 
-        public int SelectedIndex { get { return (int)GetValue(SelectedIndexProperty); } set { SetValue(SelectedIndexProperty, value); } }
         public object SelectedItem { get { return GetValue(SelectedItemProperty); } set { SetValue(SelectedItemProperty, value); } }
         public event SelectionChangedEventHandler SelectionChanged;
-        object current;
-        bool syncing;
-
-        void Select(int i)
-        {
-            if (syncing) return;
-            object item = i >= 0 && i < Items.Count ? Items[i] : null;
-            syncing = true;
-            SelectedIndex = item == null ? -1 : i;
-            SelectedItem = item;
-            syncing = false;
-            if (Equals(item, current)) return;
-            object old = current;
-            current = item;
-            if (SelectionChanged != null)
-                SelectionChanged(this, new SelectionChangedEventArgs(old == null ? new object[0] : new[] { old }, item == null ? new object[0] : new[] { item }));
-        }
     }
 
     public class RangeBase : Control

@@ -6,15 +6,12 @@ using System.Reflection;
 
 namespace System.Windows.Data
 {
-    public enum BindingMode { OneWay = 1, OneTime = 2, TwoWay = 3 }
-
     public class Binding
     {
-        public Binding() { Mode = BindingMode.OneWay; }
-        public Binding(string path) : this() { Path = new PropertyPath(path); }
+        public Binding() { }
+        public Binding(string path) { Path = new PropertyPath(path); }
         public PropertyPath Path { get; set; }
         public object Source { get; set; }
-        public BindingMode Mode { get; set; }
     }
 
     public class BindingExpression
@@ -46,7 +43,6 @@ namespace System.Windows.Data
                 if (v == null) break;
                 v = Read(v, part);
             }
-            if (binding.Mode == BindingMode.OneTime) Detach();
             target.SetBoundValue(dp, Coerce(v));
         }
 

@@ -41,7 +41,7 @@ namespace System.Windows
 
         DependencyProperty(string name, Type type, Type owner, PropertyMetadata metadata)
         {
-            Name = name; PropertyType = type; OwnerType = owner;
+            Name = name; PropertyType = type;
             Metadata = metadata ?? new PropertyMetadata(null);
             Default = Metadata.DefaultValue ?? (type.IsValueType ? Activator.CreateInstance(type) : null);
             if (Metadata.Inherits) Inherited.Add(this);
@@ -50,17 +50,11 @@ namespace System.Windows
 
         public string Name { get; private set; }
         public Type PropertyType { get; private set; }
-        public Type OwnerType { get; private set; }
         internal bool Inherits { get { return Metadata.Inherits; } }
 
         public static DependencyProperty Register(string name, Type propertyType, Type ownerType, PropertyMetadata typeMetadata)
         {
             return new DependencyProperty(name, propertyType, ownerType, typeMetadata);
-        }
-
-        public static DependencyProperty RegisterAttached(string name, Type propertyType, Type ownerType, PropertyMetadata defaultMetadata)
-        {
-            return new DependencyProperty(name, propertyType, ownerType, defaultMetadata);
         }
 
         internal static DependencyProperty Register<TOwner>(string name, Type type, object defaultValue, PropertyChangedCallback changed = null, bool inherits = false)
@@ -85,8 +79,6 @@ namespace System.Windows
             }
             return null;
         }
-
-        public override string ToString() { return OwnerType.Name + "." + Name; }
     }
 
     public class DependencyObject
@@ -114,13 +106,6 @@ namespace System.Windows
             BindingExpression b;
             if (Bindings != null && Bindings.TryGetValue(dp, out b)) { b.Detach(); Bindings.Remove(dp); }
             Set(ref local, dp, value);
-        }
-
-        public void ClearValue(DependencyProperty dp)
-        {
-            BindingExpression b;
-            if (Bindings != null && Bindings.TryGetValue(dp, out b)) { b.Detach(); Bindings.Remove(dp); }
-            Set(ref local, dp, DependencyProperty.UnsetValue);
         }
 
         public object ReadLocalValue(DependencyProperty dp)

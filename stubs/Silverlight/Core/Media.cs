@@ -1,8 +1,6 @@
 // Silverlight stand-in: colours, brushes, fonts, transforms, projections, geometry and the visual tree walk; a plain replacement for the Silverlight runtime, not the real one.
 using System;
-using System.Collections.Generic;
 using System.Linq;
-using System.Windows.Markup;
 
 namespace System.Windows.Media
 {
@@ -42,10 +40,8 @@ namespace System.Windows.Media
         public double Offset { get; set; }
     }
 
-    [ContentProperty("GradientStops")]
     public sealed class GradientStopCollection : PresentationFrameworkCollection<GradientStop> { }
 
-    [ContentProperty("GradientStops")]
     public abstract class GradientBrush : Brush
     {
         public GradientStopCollection GradientStops { get; set; } = new GradientStopCollection();
@@ -97,12 +93,7 @@ namespace System.Windows.Media
 
     public sealed class PlaneProjection : Projection
     {
-        public static readonly DependencyProperty RotationXProperty = DependencyProperty.Register<PlaneProjection>("RotationX", typeof(double), 0.0);
         public static readonly DependencyProperty RotationYProperty = DependencyProperty.Register<PlaneProjection>("RotationY", typeof(double), 0.0);
-        public static readonly DependencyProperty RotationZProperty = DependencyProperty.Register<PlaneProjection>("RotationZ", typeof(double), 0.0);
-        public double RotationX { get { return (double)GetValue(RotationXProperty); } set { SetValue(RotationXProperty, value); } }
-        public double RotationY { get { return (double)GetValue(RotationYProperty); } set { SetValue(RotationYProperty, value); } }
-        public double RotationZ { get { return (double)GetValue(RotationZProperty); } set { SetValue(RotationZProperty, value); } }
     }
 
     public abstract class Geometry : DependencyObject

@@ -11,36 +11,7 @@ namespace System.Windows.Controls
 
     public sealed class UIElementCollection : PresentationFrameworkCollection<UIElement>
     {
-        readonly DependencyObject owner;
-        internal UIElementCollection(DependencyObject owner) { this.owner = owner; }
-
-        protected override void InsertItem(int index, UIElement item)
-        {
-            if (item == null) throw new ArgumentNullException("item");
-            item.SetParent(owner);
-            base.InsertItem(index, item);
-        }
-
-        protected override void SetItem(int index, UIElement item)
-        {
-            this[index].SetParent(null);
-            item.SetParent(owner);
-            base.SetItem(index, item);
-        }
-
-        protected override void RemoveItem(int index)
-        {
-            UIElement e = this[index];
-            base.RemoveItem(index);
-            e.SetParent(null);
-        }
-
-        protected override void ClearItems()
-        {
-            var all = this.ToList();
-            base.ClearItems();
-            foreach (UIElement e in all) e.SetParent(null);
-        }
+        internal UIElementCollection(DependencyObject owner) { Owner = owner; }
     }
 
     [ContentProperty("Children")]
@@ -60,15 +31,14 @@ namespace System.Windows.Controls
 
     public class Canvas : Panel
     {
-        public static readonly DependencyProperty LeftProperty = DependencyProperty.RegisterAttached("Left", typeof(double), typeof(Canvas), null);
-        public static readonly DependencyProperty TopProperty = DependencyProperty.RegisterAttached("Top", typeof(double), typeof(Canvas), null);
-        public static readonly DependencyProperty ZIndexProperty = DependencyProperty.RegisterAttached("ZIndex", typeof(int), typeof(Canvas), null);
+        public static readonly DependencyProperty LeftProperty = DependencyProperty.Register<Canvas>("Left", typeof(double), null);
+        public static readonly DependencyProperty TopProperty = DependencyProperty.Register<Canvas>("Top", typeof(double), null);
+        public static readonly DependencyProperty ZIndexProperty = DependencyProperty.Register<Canvas>("ZIndex", typeof(int), null);
 
         public static double GetLeft(UIElement element) { return (double)element.GetValue(LeftProperty); }
         public static void SetLeft(UIElement element, double length) { element.SetValue(LeftProperty, length); }
         public static double GetTop(UIElement element) { return (double)element.GetValue(TopProperty); }
         public static void SetTop(UIElement element, double length) { element.SetValue(TopProperty, length); }
-        public static int GetZIndex(UIElement element) { return (int)element.GetValue(ZIndexProperty); }
         public static void SetZIndex(UIElement element, int value) { element.SetValue(ZIndexProperty, value); }
 
         internal override Size MeasureContent() { return new Size(); }
@@ -107,7 +77,6 @@ namespace System.Windows.Controls
     {
         public static readonly DependencyProperty HeightProperty = DependencyProperty.Register<RowDefinition>("Height", typeof(GridLength), new GridLength(1, GridUnitType.Star));
         public GridLength Height { get { return (GridLength)GetValue(HeightProperty); } set { SetValue(HeightProperty, value); } }
-        public double ActualHeight { get; internal set; }
     }
 
     public class ColumnDefinition : DependencyObject
@@ -122,13 +91,11 @@ namespace System.Windows.Controls
 
     public class Grid : Panel
     {
-        public static readonly DependencyProperty RowProperty = DependencyProperty.RegisterAttached("Row", typeof(int), typeof(Grid), null);
-        public static readonly DependencyProperty ColumnProperty = DependencyProperty.RegisterAttached("Column", typeof(int), typeof(Grid), null);
+        public static readonly DependencyProperty RowProperty = DependencyProperty.Register<Grid>("Row", typeof(int), null);
+        public static readonly DependencyProperty ColumnProperty = DependencyProperty.Register<Grid>("Column", typeof(int), null);
 
         public static int GetRow(FrameworkElement element) { return (int)element.GetValue(RowProperty); }
-        public static void SetRow(FrameworkElement element, int value) { element.SetValue(RowProperty, value); }
         public static int GetColumn(FrameworkElement element) { return (int)element.GetValue(ColumnProperty); }
-        public static void SetColumn(FrameworkElement element, int value) { element.SetValue(ColumnProperty, value); }
 
         readonly RowDefinitionCollection rows = new RowDefinitionCollection();
         readonly ColumnDefinitionCollection columns = new ColumnDefinitionCollection();
@@ -167,7 +134,6 @@ namespace System.Windows.Controls
         {
             double[] cw = Tracks(columns.Select(c => c.Width).ToList(), true, w), rh = Tracks(rows.Select(r => r.Height).ToList(), false, h);
             for (int i = 0; i < columns.Count; i++) columns[i].ActualWidth = cw[i];
-            for (int i = 0; i < rows.Count; i++) rows[i].ActualHeight = rh[i];
             foreach (FrameworkElement c in VisualChildren.OfType<FrameworkElement>())
             {
                 int col = Math.Min(cw.Length - 1, GetColumn(c)), row = Math.Min(rh.Length - 1, GetRow(c));
@@ -179,23 +145,16 @@ namespace System.Windows.Controls
     [ContentProperty("Child")]
     public class Border : FrameworkElement
     {
-        public static readonly DependencyProperty ChildProperty = DependencyProperty.Register<Border>("Child", typeof(UIElement), null,
-            (d, e) =>
-            {
-                if (e.OldValue != null) ((UIElement)e.OldValue).SetParent(null);
-                if (e.NewValue != null) ((UIElement)e.NewValue).SetParent(d);
-            });
+        public static readonly DependencyProperty ChildProperty = DependencyProperty.Register<Border>("Child", typeof(UIElement), null, UIElement.Adopt);
         public static readonly DependencyProperty BackgroundProperty = DependencyProperty.Register<Border>("Background", typeof(Brush), null);
         public static readonly DependencyProperty BorderBrushProperty = DependencyProperty.Register<Border>("BorderBrush", typeof(Brush), null);
         public static readonly DependencyProperty BorderThicknessProperty = DependencyProperty.Register<Border>("BorderThickness", typeof(Thickness), null);
-        public static readonly DependencyProperty CornerRadiusProperty = DependencyProperty.Register<Border>("CornerRadius", typeof(CornerRadius), null);
         public static readonly DependencyProperty PaddingProperty = DependencyProperty.Register<Border>("Padding", typeof(Thickness), null);
 
         public UIElement Child { get { return (UIElement)GetValue(ChildProperty); } set { SetValue(ChildProperty, value); } }
         public Brush Background { get { return (Brush)GetValue(BackgroundProperty); } set { SetValue(BackgroundProperty, value); } }
         public Brush BorderBrush { get { return (Brush)GetValue(BorderBrushProperty); } set { SetValue(BorderBrushProperty, value); } }
         public Thickness BorderThickness { get { return (Thickness)GetValue(BorderThicknessProperty); } set { SetValue(BorderThicknessProperty, value); } }
-        public CornerRadius CornerRadius { get { return (CornerRadius)GetValue(CornerRadiusProperty); } set { SetValue(CornerRadiusProperty, value); } }
         public Thickness Padding { get { return (Thickness)GetValue(PaddingProperty); } set { SetValue(PaddingProperty, value); } }
 
         internal override IEnumerable<UIElement> VisualChildren { get { if (Child != null) yield return Child; } }

@@ -123,13 +123,6 @@ namespace System.Windows.Interop
             if (Hittable(element)) Bubble(element, "MouseLeftButtonUp", Button(element, position), false);
         }
 
-        public static void MouseMove(UIElement element, Point position)
-        {
-            if (!Hittable(element)) return;
-            MouseButtonEventArgs a = Button(element, position);
-            foreach (UIElement u in Route(element).ToList()) u.Raise("MouseMove", a);
-        }
-
         // enters the element and its ancestors, leaving what the pointer was over before
         public static void MouseEnter(UIElement element)
         {

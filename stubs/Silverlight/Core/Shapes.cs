@@ -15,10 +15,6 @@ namespace System.Windows.Shapes
 
     public sealed class Rectangle : Shape
     {
-        public static readonly DependencyProperty RadiusXProperty = DependencyProperty.Register<Rectangle>("RadiusX", typeof(double), 0.0);
-        public static readonly DependencyProperty RadiusYProperty = DependencyProperty.Register<Rectangle>("RadiusY", typeof(double), 0.0);
-        public double RadiusX { get { return (double)GetValue(RadiusXProperty); } set { SetValue(RadiusXProperty, value); } }
-        public double RadiusY { get { return (double)GetValue(RadiusYProperty); } set { SetValue(RadiusYProperty, value); } }
     }
 
     public sealed class Line : Shape

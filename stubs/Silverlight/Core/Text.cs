@@ -17,7 +17,6 @@ namespace System.Windows.Controls
         public static readonly DependencyProperty FontFamilyProperty = Control.FontFamilyProperty.AddOwner(typeof(TextBlock));
         public static readonly DependencyProperty FontSizeProperty = Control.FontSizeProperty.AddOwner(typeof(TextBlock));
         public static readonly DependencyProperty FontWeightProperty = Control.FontWeightProperty.AddOwner(typeof(TextBlock));
-        public static readonly DependencyProperty ForegroundProperty = Control.ForegroundProperty.AddOwner(typeof(TextBlock));
         public static readonly DependencyProperty FontSourceProperty = Control.FontSourceProperty.AddOwner(typeof(TextBlock));
 
         readonly InlineCollection inlines;
@@ -30,7 +29,6 @@ namespace System.Windows.Controls
         public FontFamily FontFamily { get { return (FontFamily)GetValue(FontFamilyProperty); } set { SetValue(FontFamilyProperty, value); } }
         public double FontSize { get { return (double)GetValue(FontSizeProperty); } set { SetValue(FontSizeProperty, value); } }
         public FontWeight FontWeight { get { return (FontWeight)GetValue(FontWeightProperty); } set { SetValue(FontWeightProperty, value); } }
-        public Brush Foreground { get { return (Brush)GetValue(ForegroundProperty); } set { SetValue(ForegroundProperty, value); } }
         public FontSource FontSource { get { return (FontSource)GetValue(FontSourceProperty); } set { SetValue(FontSourceProperty, value); } }
 
         // Text replaces the runs with one; run changes rewrite Text
@@ -47,7 +45,7 @@ namespace System.Windows.Controls
         {
             if (syncing) return;
             syncing = true;
-            SetValue(TextProperty, string.Concat(inlines.Select(i => i.PlainText)));
+            SetValue(TextProperty, string.Concat(inlines.OfType<Run>().Select(r => r.Text)));
             syncing = false;
         }
 
@@ -67,21 +65,16 @@ namespace System.Windows.Documents
 {
     public abstract class TextElement : DependencyObject
     {
-        public static readonly DependencyProperty FontFamilyProperty = System.Windows.Controls.Control.FontFamilyProperty.AddOwner(typeof(TextElement));
         public static readonly DependencyProperty FontSizeProperty = System.Windows.Controls.Control.FontSizeProperty.AddOwner(typeof(TextElement));
         public static readonly DependencyProperty FontWeightProperty = System.Windows.Controls.Control.FontWeightProperty.AddOwner(typeof(TextElement));
-        public static readonly DependencyProperty ForegroundProperty = System.Windows.Controls.Control.ForegroundProperty.AddOwner(typeof(TextElement));
 
-        public FontFamily FontFamily { get { return (FontFamily)GetValue(FontFamilyProperty); } set { SetValue(FontFamilyProperty, value); } }
         public double FontSize { get { return (double)GetValue(FontSizeProperty); } set { SetValue(FontSizeProperty, value); } }
         public FontWeight FontWeight { get { return (FontWeight)GetValue(FontWeightProperty); } set { SetValue(FontWeightProperty, value); } }
-        public Brush Foreground { get { return (Brush)GetValue(ForegroundProperty); } set { SetValue(ForegroundProperty, value); } }
     }
 
     public abstract class Inline : TextElement
     {
         public TextDecorationCollection TextDecorations { get; set; }
-        internal virtual string PlainText { get { return ""; } }
     }
 
     [ContentProperty("Text")]
@@ -90,47 +83,15 @@ namespace System.Windows.Documents
         public static readonly DependencyProperty TextProperty = DependencyProperty.Register<Run>("Text", typeof(string), "",
             (d, e) => { var tb = d.TreeParent as System.Windows.Controls.TextBlock; if (tb != null) tb.InlinesChanged(); });
         public string Text { get { return (string)GetValue(TextProperty) ?? ""; } set { SetValue(TextProperty, value ?? ""); } }
-        internal override string PlainText { get { return Text; } }
     }
 
     public sealed class InlineCollection : PresentationFrameworkCollection<Inline>
     {
-        readonly System.Windows.Controls.TextBlock owner;
-        internal InlineCollection(System.Windows.Controls.TextBlock owner) { this.owner = owner; }
-
-        protected override void InsertItem(int index, Inline item)
-        {
-            item.SetParent(owner);
-            base.InsertItem(index, item);
-            owner.InlinesChanged();
-        }
-
-        protected override void SetItem(int index, Inline item)
-        {
-            this[index].SetParent(null);
-            item.SetParent(owner);
-            base.SetItem(index, item);
-            owner.InlinesChanged();
-        }
-
-        protected override void RemoveItem(int index)
-        {
-            this[index].SetParent(null);
-            base.RemoveItem(index);
-            owner.InlinesChanged();
-        }
-
-        protected override void ClearItems()
-        {
-            foreach (Inline i in this) i.SetParent(null);
-            base.ClearItems();
-            owner.InlinesChanged();
-        }
+        internal InlineCollection(System.Windows.Controls.TextBlock owner) { Owner = owner; Changed = owner.InlinesChanged; }
     }
 
     public class FontSource
     {
-        public FontSource(Stream stream) { Stream = stream; }
-        internal Stream Stream;
+        public FontSource(Stream stream) { }
     }
 }

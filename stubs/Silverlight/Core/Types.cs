@@ -1,5 +1,6 @@
 // Silverlight stand-in: small value types, enums and attributes of System.Windows; a plain replacement for the Silverlight runtime, not the real one.
 using System;
+using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Globalization;
 
@@ -47,19 +48,6 @@ namespace System.Windows
         public override string ToString() { return string.Format(CultureInfo.InvariantCulture, "{0},{1},{2},{3}", Left, Top, Right, Bottom); }
     }
 
-    public struct CornerRadius
-    {
-        public CornerRadius(double uniformRadius) : this(uniformRadius, uniformRadius, uniformRadius, uniformRadius) { }
-        public CornerRadius(double topLeft, double topRight, double bottomRight, double bottomLeft) : this()
-        {
-            TopLeft = topLeft; TopRight = topRight; BottomRight = bottomRight; BottomLeft = bottomLeft;
-        }
-        public double TopLeft { get; set; }
-        public double TopRight { get; set; }
-        public double BottomRight { get; set; }
-        public double BottomLeft { get; set; }
-    }
-
     public struct GridLength
     {
         public GridLength(double pixels) : this(pixels, GridUnitType.Pixel) { }
@@ -68,7 +56,6 @@ namespace System.Windows
         public double Value { get; private set; }
         public GridUnitType GridUnitType { get; private set; }
         public bool IsAbsolute { get { return GridUnitType == GridUnitType.Pixel; } }
-        public bool IsAuto { get { return GridUnitType == GridUnitType.Auto; } }
         public bool IsStar { get { return GridUnitType == GridUnitType.Star; } }
     }
 
@@ -94,6 +81,17 @@ namespace System.Windows
 
     public class PresentationFrameworkCollection<T> : Collection<T>
     {
+        // set for an element's children: items join and leave the owner, and Changed is told of each change
+        internal DependencyObject Owner;
+        internal Action Changed;
+
+        void Parent(T item, DependencyObject p) { if (Owner != null) ((DependencyObject)(object)item).SetParent(p); }
+        void Done() { if (Changed != null) Changed(); }
+
+        protected override void InsertItem(int index, T item) { Parent(item, Owner); base.InsertItem(index, item); Done(); }
+        protected override void SetItem(int index, T item) { Parent(this[index], null); Parent(item, Owner); base.SetItem(index, item); Done(); }
+        protected override void RemoveItem(int index) { T e = this[index]; base.RemoveItem(index); Parent(e, null); Done(); }
+        protected override void ClearItems() { var all = new List<T>(this); base.ClearItems(); foreach (T e in all) Parent(e, null); Done(); }
     }
 
     [AttributeUsage(AttributeTargets.Class, AllowMultiple = true)]

@@ -1,7 +1,6 @@
 // Silverlight stand-in: UIElement and FrameworkElement (tree, names, styles, bindings, layout sizes); a plain replacement for the Silverlight runtime, not the real one.
 using System;
 using System.Collections.Generic;
-using System.Windows.Controls;
 using System.Windows.Data;
 using System.Windows.Input;
 using System.Windows.Interop;
@@ -34,10 +33,17 @@ namespace System.Windows
         internal void Raise(string name, RoutedEventArgs e)
         {
             MouseButtonEventHandler b = name == "MouseLeftButtonDown" ? MouseLeftButtonDown : name == "MouseLeftButtonUp" ? MouseLeftButtonUp : null;
-            MouseEventHandler m = name == "MouseMove" ? MouseMove : name == "MouseEnter" ? MouseEnter : name == "MouseLeave" ? MouseLeave : null;
+            MouseEventHandler m = name == "MouseEnter" ? MouseEnter : name == "MouseLeave" ? MouseLeave : null;
             if (b != null) b(this, (MouseButtonEventArgs)e);
             if (m != null) m(this, (MouseEventArgs)e);
             if (name == "GotFocus" && GotFocus != null) GotFocus(this, e);
+        }
+
+        // a child property's change: the old child leaves d, the new one joins it
+        internal static void Adopt(DependencyObject d, DependencyPropertyChangedEventArgs e)
+        {
+            if (e.OldValue is UIElement) ((UIElement)e.OldValue).SetParent(null);
+            if (e.NewValue is UIElement) ((UIElement)e.NewValue).SetParent(d);
         }
 
         internal virtual void OnMouseDown(MouseButtonEventArgs e) { }
@@ -136,7 +142,6 @@ namespace System.Windows
         internal void ApplyStyle(Style s)
         {
             if (s == null) return;
-            ApplyStyle(s.BasedOn);
             foreach (object o in s.Setters)
             {
                 var setter = o as Setter;

@@ -12,7 +12,6 @@ namespace System.Windows
     {
         readonly TimeSpan? span;
         public Duration(TimeSpan timeSpan) { span = timeSpan; }
-        public static Duration Automatic { get { return new Duration(); } }
         public bool HasTimeSpan { get { return span.HasValue; } }
         public TimeSpan TimeSpan { get { return span.Value; } }
         public static implicit operator Duration(TimeSpan timeSpan) { return new Duration(timeSpan); }
@@ -34,7 +33,6 @@ namespace System.Windows.Media.Animation
     {
         public TimeSpan TimeSpan { get; private set; }
         public static KeyTime FromTimeSpan(TimeSpan timeSpan) { return new KeyTime { TimeSpan = timeSpan }; }
-        public static implicit operator KeyTime(TimeSpan timeSpan) { return FromTimeSpan(timeSpan); }
     }
 
     public abstract class Timeline : DependencyObject
@@ -59,15 +57,13 @@ namespace System.Windows.Media.Animation
     [ContentProperty("Children")]
     public sealed class Storyboard : Timeline
     {
-        public static readonly DependencyProperty TargetNameProperty = DependencyProperty.RegisterAttached("TargetName", typeof(string), typeof(Storyboard), null);
-        public static readonly DependencyProperty TargetPropertyProperty = DependencyProperty.RegisterAttached("TargetProperty", typeof(PropertyPath), typeof(Storyboard), null);
+        public static readonly DependencyProperty TargetNameProperty = DependencyProperty.Register<Storyboard>("TargetName", typeof(string), null);
+        public static readonly DependencyProperty TargetPropertyProperty = DependencyProperty.Register<Storyboard>("TargetProperty", typeof(PropertyPath), null);
         TimeSpan begun;
 
         public TimelineCollection Children { get; } = new TimelineCollection();
 
         public static void SetTarget(Timeline timeline, DependencyObject target) { timeline.Target = target; }
-        public static DependencyObject GetTarget(Timeline timeline) { return timeline.Target; }
-        public static void SetTargetName(Timeline element, string name) { element.SetValue(TargetNameProperty, name); }
         public static string GetTargetName(Timeline element) { return (string)element.GetValue(TargetNameProperty); }
         public static void SetTargetProperty(Timeline element, PropertyPath path) { element.SetValue(TargetPropertyProperty, path); }
         public static PropertyPath GetTargetProperty(Timeline element) { return (PropertyPath)element.GetValue(TargetPropertyProperty); }
@@ -161,7 +157,7 @@ namespace System.Windows.Media.Animation
             foreach (DoubleKeyFrame k in KeyFrames.OrderBy(k => k.KeyTime.TimeSpan))
             {
                 if (t < k.KeyTime.TimeSpan)
-                    return k.Between(v, (t - at).TotalMilliseconds / (k.KeyTime.TimeSpan - at).TotalMilliseconds);
+                    return v + (k.Value - v) * (t - at).TotalMilliseconds / (k.KeyTime.TimeSpan - at).TotalMilliseconds;
                 v = k.Value;
                 at = k.KeyTime.TimeSpan;
             }
@@ -173,15 +169,7 @@ namespace System.Windows.Media.Animation
     {
         public KeyTime KeyTime { get; set; }
         public double Value { get; set; }
-        internal virtual double Between(double from, double progress) { return from + (Value - from) * progress; }
     }
-
-    public sealed class LinearDoubleKeyFrame : DoubleKeyFrame { }
 
     public sealed class EasingDoubleKeyFrame : DoubleKeyFrame { }
-
-    public sealed class DiscreteDoubleKeyFrame : DoubleKeyFrame
-    {
-        internal override double Between(double from, double progress) { return from; }
-    }
 }

@@ -13,7 +13,7 @@ namespace System.Windows
 {
     public enum InstallState { NotInstalled, Installing, Installed, InstallFailed }
 
-    public enum MessageBoxResult { None, OK, Cancel }
+    public enum MessageBoxResult { None, OK }
 
     public delegate void StartupEventHandler(object sender, StartupEventArgs e);
 
@@ -33,8 +33,6 @@ namespace System.Windows
 
     public class CheckAndDownloadUpdateCompletedEventArgs : EventArgs
     {
-        public bool UpdateAvailable { get; internal set; }
-        public Exception Error { get; internal set; }
     }
 
     public class Application
@@ -152,8 +150,7 @@ namespace System.Windows.Resources
 {
     public class StreamResourceInfo
     {
-        public StreamResourceInfo(Stream stream, string contentType) { Stream = stream; ContentType = contentType; }
+        public StreamResourceInfo(Stream stream, string contentType) { Stream = stream; }
         public Stream Stream { get; private set; }
-        public string ContentType { get; private set; }
     }
 }

@@ -8,7 +8,6 @@ namespace System.Windows.Browser
 {
     public static class HtmlPage
     {
-        public static bool IsEnabled { get { return !Plugin.OutOfBrowser; } }
         public static HtmlWindow Window { get; } = new HtmlWindow();
     }
 

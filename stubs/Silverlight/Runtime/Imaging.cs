@@ -28,23 +28,16 @@ namespace System.Windows.Media.Imaging
 
     public sealed class BitmapImage : BitmapSource
     {
-        public BitmapImage() { }
-        public BitmapImage(Uri uriSource) { UriSource = uriSource; }
-        public Uri UriSource { get; set; }
     }
 
     public sealed class WriteableBitmap : BitmapSource
     {
-        public WriteableBitmap(UIElement element, Transform transform) { Render(element, transform); }
-
-        public void Render(UIElement element, Transform transform)
+        public WriteableBitmap(UIElement element, Transform transform)
         {
             var fe = element as FrameworkElement;
             if (fe == null) return;
             PixelWidth = (int)fe.ActualWidth;
             PixelHeight = (int)fe.ActualHeight;
         }
-
-        public void Invalidate() { }
     }
 }

@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.IO;
 using System.IO.IsolatedStorage;
 using System.Linq;
-using System.Net.NetworkInformation;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Media.Animation;
@@ -24,7 +23,6 @@ namespace System.Windows.Interop
 
         // MessageBox texts, page function calls, navigation and errors reported to the page
         public static event Action<string> PageOutput;
-        public static bool NetworkAvailable { get; set; } = NetworkInterface.GetIsNetworkAvailable();
         // the page's clipboard text
         public static string Clipboard { get; set; }
 
@@ -57,7 +55,6 @@ namespace System.Windows.Interop
             End();
             app = appAssembly;
             OutOfBrowser = outOfBrowser;
-            Dispatcher.Instance.Thread = Thread.CurrentThread;
             Type type = app.GetTypes().First(t => typeof(Application).IsAssignableFrom(t) && !t.IsAbstract);
             Application a = null;
             Guard(() => a = (Application)Activator.CreateInstance(type));
@@ -102,7 +99,6 @@ namespace System.Windows.Interop
             Now = TimeSpan.Zero;
             PageOutput = null;
             Clipboard = null;
-            NetworkAvailable = NetworkInterface.GetIsNetworkAvailable();
         }
 
         internal static void End()

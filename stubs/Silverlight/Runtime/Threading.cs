@@ -10,10 +10,7 @@ namespace System.Windows.Threading
     {
         internal static readonly Dispatcher Instance = new Dispatcher();
         internal readonly Queue<Action> Work = new Queue<Action>();
-        internal Thread Thread = Thread.CurrentThread;
         Dispatcher() { }
-
-        public bool CheckAccess() { return Thread == Thread.CurrentThread; }
 
         public void BeginInvoke(Action a)
         {

@@ -1,13 +1,12 @@
 // Silverlight stand-in: resource dictionaries, styles and templates; a plain replacement for the Silverlight runtime, not the real one.
 using System;
-using System.Collections;
 using System.Collections.Generic;
 using System.Windows.Markup;
 using System.Windows.Media.Animation;
 
 namespace System.Windows
 {
-    public class ResourceDictionary : DependencyObject, IEnumerable<KeyValuePair<object, object>>
+    public class ResourceDictionary : DependencyObject
     {
         readonly Dictionary<object, object> items = new Dictionary<object, object>();
         readonly PresentationFrameworkCollection<ResourceDictionary> merged = new PresentationFrameworkCollection<ResourceDictionary>();
@@ -15,8 +14,6 @@ namespace System.Windows
         Uri source;
 
         public PresentationFrameworkCollection<ResourceDictionary> MergedDictionaries { get { return merged; } }
-        public int Count { get { return items.Count; } }
-        public ICollection<object> Keys { get { return items.Keys; } }
 
         // setting Source loads the dictionary's XAML into this one
         public Uri Source
@@ -38,11 +35,6 @@ namespace System.Windows
             set { items[key] = value; SetOwner(value); }
         }
 
-        public void Add(object key, object value) { items.Add(key, value); SetOwner(value); }
-        public bool Contains(object key) { object v; return TryGet(key, out v); }
-        public bool Remove(object key) { return items.Remove(key); }
-        public void Clear() { items.Clear(); }
-
         internal bool TryGet(object key, out object value)
         {
             if (items.TryGetValue(key, out value)) return true;
@@ -56,9 +48,6 @@ namespace System.Windows
             var t = value as Timeline;
             if (t != null) t.Owner = owner;
         }
-
-        public IEnumerator<KeyValuePair<object, object>> GetEnumerator() { return items.GetEnumerator(); }
-        IEnumerator IEnumerable.GetEnumerator() { return GetEnumerator(); }
     }
 
     public abstract class FrameworkTemplate : DependencyObject
@@ -76,8 +65,6 @@ namespace System.Windows
 
     public sealed class Setter : SetterBase
     {
-        public Setter() { }
-        public Setter(DependencyProperty property, object value) { Property = property; Value = value; }
         public DependencyProperty Property { get; set; }
         public object Value { get; set; }
     }
@@ -88,10 +75,7 @@ namespace System.Windows
     public sealed class Style : DependencyObject
     {
         readonly SetterBaseCollection setters = new SetterBaseCollection();
-        public Style() { }
-        public Style(Type targetType) { TargetType = targetType; }
         public Type TargetType { get; set; }
-        public Style BasedOn { get; set; }
         public SetterBaseCollection Setters { get { return setters; } }
     }
 }

@@ -12,7 +12,6 @@ using System.Windows.Data;
 using System.Windows.Documents;
 using System.Windows.Media;
 using System.Windows.Media.Animation;
-using System.Windows.Media.Imaging;
 using System.Xml;
 using System.Xml.Linq;
 
@@ -42,13 +41,6 @@ namespace System.Windows.Markup
             Assembly asm;
             XElement root = Read(uri, out asm);
             new Builder(asm, component, null).Build(root, component);
-        }
-
-        internal static object LoadResource(Uri uri)
-        {
-            Assembly asm;
-            XElement root = Read(uri, out asm);
-            return new Builder(asm, null, null).Build(root, null);
         }
 
         // the style keyed by the type in its assembly's themes/generic.xaml
@@ -267,7 +259,6 @@ namespace System.Windows.Markup
                 var b = new Binding();
                 foreach (string[] kv in arg.Split(',').Select(s => s.Split('=').Select(x => x.Trim()).ToArray()).Where(kv => kv[0] != ""))
                     if (kv.Length == 1 || kv[0] == "Path") b.Path = new PropertyPath(kv[kv.Length - 1]);
-                    else if (kv[0] == "Mode") b.Mode = (BindingMode)Enum.Parse(typeof(BindingMode), kv[1]);
                 if (kind == "TemplateBinding") b.Source = templatedParent;
                 var fe = o as FrameworkElement;
                 DependencyProperty dp = DependencyProperty.Find(owner, name);
@@ -299,7 +290,7 @@ namespace System.Windows.Markup
                 if (t == typeof(double)) return s == "Auto" ? double.NaN : double.Parse(s, c);
                 if (t.IsPrimitive) return System.Convert.ChangeType(s, t, c);
                 if (t == typeof(TimeSpan)) return TimeSpan.Parse(s, c);
-                if (t == typeof(Duration)) return s == "Automatic" ? Duration.Automatic : new Duration(TimeSpan.Parse(s, c));
+                if (t == typeof(Duration)) return new Duration(TimeSpan.Parse(s, c));
                 if (t == typeof(KeyTime)) return KeyTime.FromTimeSpan(TimeSpan.Parse(s, c));
                 if (t == typeof(Uri)) return new Uri(s, UriKind.RelativeOrAbsolute);
                 if (t == typeof(Type)) return ResolveType(s, e);
@@ -317,7 +308,6 @@ namespace System.Windows.Markup
                     return Color.FromArgb((byte)(v >> 24), (byte)(v >> 16), (byte)(v >> 8), (byte)v);
                 }
                 if (t.IsAssignableFrom(typeof(SolidColorBrush))) return new SolidColorBrush((Color)Convert(s, typeof(Color), e));
-                if (t.IsAssignableFrom(typeof(BitmapImage))) return new BitmapImage(new Uri(s, UriKind.RelativeOrAbsolute));
                 if (t == typeof(GridLength))
                     return s == "Auto" ? GridLength.Auto : s.EndsWith("*") ? new GridLength(s == "*" ? 1 : double.Parse(s.TrimEnd('*'), c), GridUnitType.Star)
                         : new GridLength(double.Parse(s, c));
