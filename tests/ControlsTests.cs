@@ -33,7 +33,9 @@ public class ControlsTests
         + "<ribbon:RibbonTabGroup x:Name=\"ClipboardGroup\" Title=\"Clipboard\">"
         + "<ribbon:RibbonButton x:Name=\"Paste\" Text=\"Paste\" MenuID=\"PasteMenu\" />"
         + "<ribbon:RibbonButton x:Name=\"Cut\" Text=\"Cut\" />"
-        + "</ribbon:RibbonTabGroup></ribbon:RibbonTab>"
+        + "</ribbon:RibbonTabGroup>"
+        + "<ribbon:RibbonTabGroup Title=\"Font\"><ribbon:RibbonButtonGroup><ribbon:RibbonButtonGroupButton x:Name=\"Bold\" /></ribbon:RibbonButtonGroup></ribbon:RibbonTabGroup>"
+        + "</ribbon:RibbonTab>"
         + "<ribbon:RibbonTab x:Name=\"Insert\" Title=\"Insert\" />"
         + "<ribbon:RibbonTab x:Name=\"Layout\" Title=\"Page Layout\" />"
         + "</ribbon:Ribbon>";
@@ -58,11 +60,9 @@ public class ControlsTests
     }
 
     [Fact]
-    public void GetBrushFindsEachKindByName()
+    public void GetBrushReadsTheNamedBrushOrNull()
     {
-        var solid = (SolidColorBrush)Helper.GetBrush(SolidColorBrushes.CheckBoxBorder);
-        Assert.Equal(255, solid.Color.A);
-        Assert.Equal(Color.FromArgb(0, 255, 255, 255), ((SolidColorBrush)Helper.GetBrush(SolidColorBrushes.Transparent)).Color);
+        Assert.Equal(Color.FromArgb(255, 0xFF, 0xF5, 0xD8), ((SolidColorBrush)Helper.GetBrush(SolidColorBrushes.LargeButtonOuterBorder)).Color);
 
         var linear = (LinearGradientBrush)Helper.GetBrush(LinearGradientBrushes.MenuItemHighlightEnabled);
         Assert.Equal(new Point(0.5, 1), linear.EndPoint);
@@ -72,11 +72,7 @@ public class ControlsTests
         var radial = (RadialGradientBrush)Helper.GetBrush(RadialGradientBrushes.OfficeButtonHighlightClick);
         Assert.Equal(0.5, radial.RadiusX);
         Assert.Equal(2, radial.GradientStops.Count);
-    }
 
-    [Fact]
-    public void GetBrushOfAnUnknownNameIsNull()
-    {
         Assert.Null(Helper.GetBrush(ButtonFormat.Large));
     }
 
@@ -155,23 +151,15 @@ public class ControlsTests
         Assert.Equal(Visibility.Visible, GroupsVisibility(ribbon.Tabs[0]));
         Assert.Equal(Visibility.Collapsed, GroupsVisibility(ribbon.Tabs[1]));
 
-        ribbon.SelectedTabIndex = 2;
+        // a sequence step selects the tab through its ribbon
+        TransitionObjectBase.CreateObject(ribbon.Tabs[2]).Activate();
+        Assert.Equal(2, ribbon.SelectedTabIndex);
         Assert.Equal(Visibility.Collapsed, GroupsVisibility(ribbon.Tabs[0]));
         Assert.Equal(Visibility.Visible, GroupsVisibility(ribbon.Tabs[2]));
 
         ribbon.SelectedTabIndex = -1;
         foreach (RibbonTab tab in ribbon.Tabs)
             Assert.Equal(Visibility.Collapsed, GroupsVisibility(tab));
-    }
-
-    [Fact]
-    public void TransitionRibbonTabActivateSelectsItsTab()
-    {
-        var ribbon = Shown((Ribbon)XamlReader.Load(RibbonXaml));
-        var insert = (RibbonTab)ribbon.FindName("Insert");
-        TransitionObjectBase.CreateObject(insert).Activate();
-        Assert.Equal(1, ribbon.SelectedTabIndex);
-        Assert.Equal(Visibility.Visible, GroupsVisibility(insert));
     }
 
     [Fact]
@@ -234,8 +222,33 @@ public class ControlsTests
     {
         var ribbon = Shown((Ribbon)XamlReader.Load(RibbonXaml));
         ((RibbonButton)ribbon.FindName("Paste")).SetMenuTitle("Paste Options:");
-        Assert.Equal("Paste Options:", ribbon.Menus[0].Title);
         Assert.Equal("Paste Options:", ((TextBlock)Helper.GetChildByName(ribbon.Menus[0], Menu.MenuTitle)).Text);
+    }
+
+    [Fact]
+    public void MenuArrowFollowsTheMenuStyle()
+    {
+        var ribbon = Shown((Ribbon)XamlReader.Load(RibbonXaml));
+        var cut = (RibbonButton)ribbon.FindName("Cut");
+        var arrow = (TextBlock)Helper.GetChildByName(cut, RibbonButton.MenuArrow);
+        Assert.Equal("", arrow.Text);
+        cut.ButtonMenuStyle = ButtonMenuStyle.Split;
+        Assert.Equal("\u25BE", arrow.Text);
+        cut.ButtonMenuStyle = ButtonMenuStyle.RightArrow;
+        Assert.Equal("\u25B8", arrow.Text);
+    }
+
+    [Fact]
+    public void RibbonButtonGroupButtonShowsOnlyTheCodesPressWhenTheRibbonIgnoresTheMouse()
+    {
+        var ribbon = Shown((Ribbon)XamlReader.Load(RibbonXaml));
+        var bold = (RibbonButtonGroupButton)ribbon.FindName("Bold");
+        ribbon.StopMouseEvents = true;
+        Plugin.MouseDown(bold, new Point());
+        Assert.Null(Highlight(bold, RibbonButtonGroupButton.ButtonBorder));
+
+        TransitionObjectBase.CreateObject(bold).Activate();
+        Assert.NotNull(Highlight(bold, RibbonButtonGroupButton.ButtonBorder));
     }
 
     [Fact]
@@ -277,6 +290,18 @@ public class ControlsTests
         Assert.Null(Highlight(item, MenuItem.BorderHighlight));
         item.SubMenuOpen = true;
         Assert.NotNull(Highlight(item, MenuItem.BorderHighlight));
+    }
+
+    [Fact]
+    public void AMenuRowSelectedBeforeItsTemplateShowsTheHighlightOnceShown()
+    {
+        var title = new MenuTitleItem { Text = "Paste Options" };
+        ITransitionObject step = TransitionObjectBase.CreateObject(title);
+        step.Activate();
+        Shown(title);
+        Assert.NotNull(Highlight(title, MenuItem.BorderHighlight));
+        step.Deactivate();
+        Assert.Null(Highlight(title, MenuItem.BorderHighlight));
     }
 
     static LargeButtonGroupMenuItem LargeGroup(params string[] toggleGroupIDs)
@@ -324,24 +349,17 @@ public class ControlsTests
     }
 
     [Fact]
-    public void ButtonGroupMenuItemTogglesLikeItsLargeTwin()
+    public void MenuButtonShowsPressedOnlyWhileDown()
     {
         var group = new ButtonGroupMenuItem();
-        for (int i = 0; i < 3; i++)
-            group.Buttons.Add(new MenuButton());
-        group.IsToggleGroup = true;
+        group.Buttons.Add(new MenuButton());
         Shown(group);
-        group.SelectedIndex = 0;
+        MenuButton button = group.Buttons[0];
 
-        group.Buttons[1].canvasMenuButtonIconClickSurface_MouseLeftButtonDown(null, null);
-        group.Buttons[1].canvasMenuButtonIconClickSurface_MouseLeftButtonUp(null, null);
-        Assert.Equal(1, group.SelectedIndex);
-        Assert.False(group.Buttons[0].IsSelected);
-        Assert.True(group.Buttons[1].IsSelected);
-
-        group.IsToggleGroup = false;
-        group.Buttons[1].canvasMenuButtonIconClickSurface_MouseLeftButtonUp(null, null);
-        Assert.False(group.Buttons[1].IsSelected);
+        Plugin.MouseDown(button, new Point());
+        Assert.NotNull(Highlight(button, MenuButton.ButtonBorder));
+        Plugin.MouseUp(button, new Point());
+        Assert.Null(Highlight(button, MenuButton.ButtonBorder));
     }
 
     [Fact]

@@ -1,4 +1,3 @@
-using System;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
@@ -7,7 +6,7 @@ using System.Windows.Media;
 namespace Mellelix.Silverlight.Controls.Menu
 {
     /// <summary>
-    /// A small icon button of a ButtonGroupMenuItem, plain or toggled
+    /// A small icon button of a ButtonGroupMenuItem; shows pressed while the mouse is down
     /// </summary>
     [TemplatePart(Name = ButtonBorder, Type = typeof(Border))]
     public class MenuButton : Control
@@ -21,8 +20,7 @@ namespace Mellelix.Silverlight.Controls.Menu
 
         public MenuButton()
         {
-            DefaultStyleKey = typeof(MenuButton);
-            ToggleGroupID = String.Empty;
+            DefaultStyleKey = GetType();
             MouseLeftButtonDown += canvasMenuButtonIconClickSurface_MouseLeftButtonDown;
             MouseLeftButtonUp += canvasMenuButtonIconClickSurface_MouseLeftButtonUp;
         }
@@ -31,28 +29,31 @@ namespace Mellelix.Silverlight.Controls.Menu
         {
             base.OnApplyTemplate();
             buttonBorder = (Border)GetTemplateChild(ButtonBorder);
-            ShowState(buttonBorder, isSelected, pressed);
+            ShowState();
         }
 
         public void canvasMenuButtonIconClickSurface_MouseLeftButtonDown(object sender, MouseButtonEventArgs e)
         {
             pressed = true;
-            ShowState(buttonBorder, isSelected, pressed);
+            ShowState();
         }
 
         public void canvasMenuButtonIconClickSurface_MouseLeftButtonUp(object sender, MouseButtonEventArgs e)
         {
             pressed = false;
-            ButtonGroupMenuItem group = ParentMenuButtonGroup;
-            if (group != null && (group.IsToggleGroup || ToggleGroupID != String.Empty))
-            {
-                // exclusive: the group deselects the others
-                group.SelectedIndex = -1;
-                group.SelectedIndex = group.Buttons.IndexOf(this);
-            }
-            else
-                IsSelected = IsToggleButton && !IsSelected;
-            ShowState(buttonBorder, isSelected, pressed);
+            Released();
+            ShowState();
+        }
+
+        internal virtual void Released()
+        {
+        }
+
+        private void ShowState()
+        {
+            if (buttonBorder != null)
+                buttonBorder.Background = pressed ? Helper.GetBrush(LinearGradientBrushes.GroupedButtonHighlightAndSelected)
+                    : isSelected ? Helper.GetBrush(LinearGradientBrushes.GroupedButtonSelected) : null;
         }
 
         public ImageSource Source
@@ -61,26 +62,10 @@ namespace Mellelix.Silverlight.Controls.Menu
             set { SetValue(SourceProperty, value); }
         }
 
-        public bool IsToggleButton { get; set; }
-
-        /// <summary>
-        /// Buttons with the same ID are toggled exclusively
-        /// </summary>
-        public string ToggleGroupID { get; set; }
-
         public bool IsSelected
         {
             get { return isSelected; }
-            set { isSelected = value; ShowState(buttonBorder, isSelected, pressed); }
-        }
-
-        public ButtonGroupMenuItem ParentMenuButtonGroup { get; set; }
-
-        internal static void ShowState(Border border, bool isSelected, bool pressed)
-        {
-            if (border != null)
-                border.Background = pressed ? Helper.GetBrush(LinearGradientBrushes.GroupedButtonHighlightAndSelected)
-                    : isSelected ? Helper.GetBrush(LinearGradientBrushes.GroupedButtonSelected) : null;
+            set { isSelected = value; ShowState(); }
         }
     }
 }

@@ -1,4 +1,3 @@
-using System;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Media;
@@ -6,16 +5,14 @@ using System.Windows.Media;
 namespace Mellelix.Silverlight.Controls.Menu
 {
     /// <summary>
-    /// A menu row with icon, text, second line, shortcut and submenu arrow; its content is shown below the row
+    /// A menu row with icon, text, second line and shortcut; its content is shown below the row
     /// </summary>
     [TemplatePart(Name = MenuItemLayoutRoot, Type = typeof(Grid))]
     [TemplatePart(Name = BorderHighlight, Type = typeof(Border))]
-    [TemplatePart(Name = SubmenuArrow, Type = typeof(TextBlock))]
     public class MenuItem : ContentControl, IMenuItem
     {
         public const string MenuItemLayoutRoot = "MenuItemLayoutRoot";
         public const string BorderHighlight = "BorderHighlight";
-        public const string SubmenuArrow = "SubmenuArrow";
 
         public static readonly DependencyProperty TextProperty = DependencyProperty.Register("Text", typeof(string), typeof(MenuItem), null);
         public static readonly DependencyProperty Text2Property = DependencyProperty.Register("Text2", typeof(string), typeof(MenuItem), null);
@@ -24,11 +21,8 @@ namespace Mellelix.Silverlight.Controls.Menu
         public static readonly DependencyProperty LabelProperty = DependencyProperty.Register("Label", typeof(TextBlock), typeof(MenuItem), null);
 
         internal Grid menuItemLayoutRoot;
-        internal Border brdHighlight;
-        private TextBlock tbSubmenuArrow;
-        private Menu parentMenu;
-        private double yOffset;
-        private bool selected, subMenuOpen, submenuIndicator;
+        private Border brdHighlight;
+        private bool selected, subMenuOpen;
 
         public MenuItem()
         {
@@ -42,7 +36,6 @@ namespace Mellelix.Silverlight.Controls.Menu
             // foreign templates (the 2003 ones) have none of these parts
             menuItemLayoutRoot = GetTemplateChild(MenuItemLayoutRoot) as Grid;
             brdHighlight = GetTemplateChild(BorderHighlight) as Border;
-            tbSubmenuArrow = GetTemplateChild(SubmenuArrow) as TextBlock;
             UpdateVisualState();
         }
 
@@ -64,8 +57,6 @@ namespace Mellelix.Silverlight.Controls.Menu
         private void UpdateVisualState()
         {
             Highlight(brdHighlight, selected || subMenuOpen);
-            if (tbSubmenuArrow != null)
-                tbSubmenuArrow.Visibility = submenuIndicator || !String.IsNullOrEmpty(SubMenuID) ? Visibility.Visible : Visibility.Collapsed;
         }
 
         internal static void Highlight(Border border, bool highlighted)
@@ -118,16 +109,10 @@ namespace Mellelix.Silverlight.Controls.Menu
             set { SetValue(LabelProperty, value); }
         }
 
-        public bool SubmenuIndicator
-        {
-            get { return submenuIndicator; }
-            set { submenuIndicator = value; UpdateVisualState(); }
-        }
-
         /// <summary>
-        /// The ID of the Menu (in the Ribbon's Menus) that opens from this item
+        /// Marks an item that has a submenu (the 2003 menus draw it in their own templates)
         /// </summary>
-        public string SubMenuID { get; set; }
+        public bool SubmenuIndicator { get; set; }
 
         /// <summary>
         /// Keeps the item in its "submenu open" state
@@ -140,17 +125,9 @@ namespace Mellelix.Silverlight.Controls.Menu
 
         #region IMenuItem Members
 
-        public Menu ParentMenu
-        {
-            get { return parentMenu; }
-            set { parentMenu = value; }
-        }
+        public Menu ParentMenu { get; set; }
 
-        public double YOffset
-        {
-            get { return yOffset; }
-            set { yOffset = value; }
-        }
+        public double YOffset { get; set; }
 
         public double RealWidth
         {

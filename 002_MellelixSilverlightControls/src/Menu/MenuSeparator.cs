@@ -10,20 +10,13 @@ namespace Mellelix.Silverlight.Controls.Menu
     /// </summary>
     [TemplatePart(Name = LineSeparator, Type = typeof(Line))]
     [TemplatePart(Name = LineSeparatorClip, Type = typeof(RectangleGeometry))]
-    public class MenuSeparator : Control, IMenuItem
+    public class MenuSeparator : MenuRow
     {
         public const string LineSeparator = "LineSeparator";
         public const string LineSeparatorClip = "LineSeparatorClip";
 
         internal Line lineSeparator;
         internal RectangleGeometry lineSeparatorClip;
-        private Menu parentMenu;
-        private double yOffset;
-
-        public MenuSeparator()
-        {
-            DefaultStyleKey = typeof(MenuSeparator);
-        }
 
         public override void OnApplyTemplate()
         {
@@ -32,30 +25,9 @@ namespace Mellelix.Silverlight.Controls.Menu
             lineSeparatorClip = (RectangleGeometry)GetTemplateChild(LineSeparatorClip);
         }
 
-        #region IMenuItem Members
-
-        public Menu ParentMenu
-        {
-            get { return parentMenu; }
-            set { parentMenu = value; }
-        }
-
-        public double YOffset
-        {
-            get { return yOffset; }
-            set { yOffset = value; }
-        }
-
-        public double RealWidth
+        public override double RealWidth
         {
             get { return 0; }
         }
-
-        public double RealHeight
-        {
-            get { return ActualHeight; }
-        }
-
-        #endregion
     }
 }

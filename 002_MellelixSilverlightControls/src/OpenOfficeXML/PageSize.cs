@@ -14,22 +14,6 @@ namespace Mellelix.Silverlight.Controls.OpenOfficeXML
             this.height = height;
         }
 
-        /// <summary>
-        /// The page width in dxa, portrait
-        /// </summary>
-        public int Width
-        {
-            get { return this.width; }
-        }
-
-        /// <summary>
-        /// The page height in dxa, portrait
-        /// </summary>
-        public int Height
-        {
-            get { return this.height; }
-        }
-
         public PageOrientation Orientation
         {
             get { return this.orientation; }

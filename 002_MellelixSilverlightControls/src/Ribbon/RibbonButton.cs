@@ -9,11 +9,9 @@ namespace Mellelix.Silverlight.Controls.Ribbon
     /// A ribbon or backstage button, with an optional drop-down menu
     /// </summary>
     [TemplatePart(Name = MenuArrow, Type = typeof(TextBlock))]
-    [TemplatePart(Name = MenuCanvas, Type = typeof(Canvas))]
     public class RibbonButton : Control
     {
         public const string MenuArrow = "MenuArrow";
-        public const string MenuCanvas = "MenuCanvas";
 
         public static readonly DependencyProperty TextProperty =
             DependencyProperty.Register("Text", typeof(string), typeof(RibbonButton), null);
@@ -36,9 +34,6 @@ namespace Mellelix.Silverlight.Controls.Ribbon
         {
             base.OnApplyTemplate();
             menuArrow = (TextBlock)GetTemplateChild(MenuArrow);
-            Canvas menuCanvas = (Canvas)GetTemplateChild(MenuCanvas);
-            if (Menu != null && Menu.Parent == null)
-                menuCanvas.Children.Add(Menu);
             ButtonMenuStyle = buttonMenuStyle;
         }
 
@@ -47,11 +42,11 @@ namespace Mellelix.Silverlight.Controls.Ribbon
         /// </summary>
         public void canvasClickSurface_MouseLeftButtonUp(object sender, MouseButtonEventArgs e)
         {
-            Mellelix.Silverlight.Controls.Menu.Menu menu = FindMenu();
-            if (Ribbon.IgnoresMouse(this, e) || (e != null && menu != null && IsWithin(e.OriginalSource as DependencyObject, menu)))
+            if (Ribbon.IgnoresMouse(this, e))
                 return;
 
             Background = Helper.GetBrush(LinearGradientBrushes.LargeButtonHighlightAndSelected);
+            Mellelix.Silverlight.Controls.Menu.Menu menu = FindMenu();
             if (menu != null)
             {
                 if (menu.Visibility == Visibility.Visible)
@@ -67,26 +62,17 @@ namespace Mellelix.Silverlight.Controls.Ribbon
                 ButtonClick(this, e);
         }
 
-        private static bool IsWithin(DependencyObject element, DependencyObject ancestor)
-        {
-            while (element != null && element != ancestor)
-                element = VisualTreeHelper.GetParent(element);
-            return element != null;
-        }
-
         /// <summary>
-        /// The inline Menu, else the Menu with ID MenuID in the Ribbon's Menus, else the one named MenuID
+        /// The Menu with ID MenuID in the owning Ribbon's Menus
         /// </summary>
         private Mellelix.Silverlight.Controls.Menu.Menu FindMenu()
         {
-            if (Menu != null || string.IsNullOrEmpty(MenuID))
-                return Menu;
             Ribbon ribbon = Ribbon.Of(this);
-            if (ribbon != null)
+            if (ribbon != null && !string.IsNullOrEmpty(MenuID))
                 foreach (Mellelix.Silverlight.Controls.Menu.Menu menu in ribbon.Menus)
                     if (menu.ID == MenuID)
                         return menu;
-            return FindName(MenuID) as Mellelix.Silverlight.Controls.Menu.Menu;
+            return null;
         }
 
         public void SetMenuTitle(string title)
@@ -120,11 +106,9 @@ namespace Mellelix.Silverlight.Controls.Ribbon
         }
 
         /// <summary>
-        /// The ID of a Menu in the owning Ribbon's Menus (or the x:Name of a Menu in the same XAML)
+        /// The ID of a Menu in the owning Ribbon's Menus
         /// </summary>
         public string MenuID { get; set; }
-
-        public Mellelix.Silverlight.Controls.Menu.Menu Menu { get; set; }
 
         /// <summary>
         /// Draws a permanent border, as on backstage buttons
