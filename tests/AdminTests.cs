@@ -22,22 +22,12 @@ public class AdminTests : IDisposable
     // the app's zip read; the admin presenter made and shown as LoadingPresenter does when IsAdminMode is set
     static TestPresenter StartAdmin()
     {
-        Plugin.Reset();
-        Plugin.Start(typeof(App).Assembly, new Dictionary<string, string> { ["ResourceZIP"] = "WordResources.zip" }, false);
-        Plugin.Advance(1500);
+        AppTests.Start();
         var uc = new TestPresenter();
         uc.InitializeViews();
         Application.Current.RootVisual = uc;
         Plugin.Advance(100);
         return uc;
-    }
-
-    static void Click(string name)
-    {
-        UIElement e = Plugin.Find(name);
-        Plugin.MouseDown(e, new Point());
-        Plugin.MouseUp(e, new Point());
-        Plugin.Advance(100);
     }
 
     static ItemProperties Props(TestPresenter uc)
@@ -56,13 +46,13 @@ public class AdminTests : IDisposable
         Assert.Equal(1, ribbon.Opacity);
         Assert.Equal(0, ((FrameworkElement)uc.FindName("MenuCtrl")).Opacity);
 
-        Click("Bold");
+        AppTests.Click("Bold");
         Assert.Equal("Bold", Props(uc).TextBoxItemName.Text);
 
         combo.SelectedItem = uc.Views.First(v => v.ToString() == "MenuCtrl");
         Plugin.Advance(500);
-        Click("MenubarFormat");
-        Click("MenubarFormatFont");
+        AppTests.Click("MenubarFormat");
+        AppTests.Click("MenubarFormatFont");
         Assert.Equal(Visibility.Visible, Props(uc).Visibility);
         Assert.Same(uc.GetSequence("MenubarFormatFont"), Props(uc).DataContext);
         Assert.Equal("Format > Font...", Props(uc).ItemBreadCrumbText.Text);
@@ -72,15 +62,15 @@ public class AdminTests : IDisposable
     public void TestPlaysTheSequenceAndStopShowsTheDefaultView()
     {
         TestPresenter uc = StartAdmin();
-        Click("MenubarFormat");
-        Click("MenubarFormatFont");
+        AppTests.Click("MenubarFormat");
+        AppTests.Click("MenubarFormatFont");
         bool played = false;
         uc.GetSequence("MenubarFormatFont").PropertyChanged += (s, e) => played = true;
-        Click("ButtonSequenceTest");
+        AppTests.Click("ButtonSequenceTest");
         Plugin.Advance(3000);
         Assert.True(played);
 
-        Click("ButtonSequenceStop");
+        AppTests.Click("ButtonSequenceStop");
         Assert.Equal(1, ((FrameworkElement)uc.FindName("MenuCtrl")).Opacity);
         Assert.Equal(0, ((FrameworkElement)uc.FindName("RibbonCtrl2010")).Opacity);
     }
@@ -89,13 +79,13 @@ public class AdminTests : IDisposable
     public void BreadcrumbAndCopyGiveXmlThatLoadsBack()
     {
         TestPresenter uc = StartAdmin();
-        Click("MenubarFormat");
-        Click("MenubarFormatFont");
+        AppTests.Click("MenubarFormat");
+        AppTests.Click("MenubarFormatFont");
         Props(uc).ItemBreadCrumbText.Text = "Format > Font";
-        Click("ButtonSequenceAddBC");
+        AppTests.Click("ButtonSequenceAddBC");
         Assert.Equal("Format > Font", uc.GetSequence("MenubarFormatFont").MenuItemText);
 
-        Click("ButtonCopy");
+        AppTests.Click("ButtonCopy");
         var back = new TestPresenter();
         back.LoadXML(new System.IO.MemoryStream(System.Text.Encoding.UTF8.GetBytes(Plugin.Clipboard)));
         Assert.Equal(Utility.SerializeToString(uc.Sequences), Utility.SerializeToString(back.Sequences));
@@ -117,7 +107,7 @@ public class AdminTests : IDisposable
         Plugin.Advance(100);
         Assert.Contains("\"" + text + "\"", Plugin.Show(Plugin.Find(item)));
 
-        Click(item);
+        AppTests.Click(item);
         page.ClickMe();
         Assert.Equal(new[] { item, "Page" }, clicks);
     }

@@ -17,7 +17,7 @@ public class AppTests : IDisposable
         Plugin.Reset();
     }
 
-    static void Start()
+    internal static void Start()
     {
         Plugin.Reset();
         Plugin.Start(typeof(App).Assembly, new Dictionary<string, string> { { "ResourceZIP", "WordResources.zip" } }, false);
@@ -37,22 +37,22 @@ public class AppTests : IDisposable
         return Plugin.Find(name) as T;
     }
 
-    static void Click(string name)
+    internal static void Click(string name)
     {
         UIElement e = Plugin.Find(name);
         Plugin.MouseDown(e, new Point());
         Plugin.MouseUp(e, new Point());
-        Plugin.Advance(0);
+        Plugin.Advance(100);
     }
 
     // opens the 2003 menu, clicks the command, lets the flip and the sequence play
-    static void RunCommand(string menu, string command)
+    static void RunCommand(string menu, string command, int ms = 6000)
     {
         if (menu != null)
             Click(menu);
         Plugin.MouseEnter(Plugin.Find(command));
         Click(command);
-        Plugin.Advance(6000);
+        Plugin.Advance(ms);
     }
 
     static string Text(string name)
@@ -75,7 +75,7 @@ public class AppTests : IDisposable
     }
 
     [Fact]
-    public void StartShowsTheLoadingScreenTexts()
+    public void StartShowsTheLoadingScreenThenThe2003Screen()
     {
         Start();
         Assert.Equal(LibraryStringManager.GetStringByName("WelcomeText"), Text("welcomeText"));
@@ -84,12 +84,9 @@ public class AppTests : IDisposable
         Assert.Equal(LibraryStringManager.GetStringByName("StartBtn"), Text("StartTB"));
         Assert.Contains(Get<TextBlock>("tbAppTitle").Inlines.Cast<Run>(), r => r.Text == "®");
         Assert.Equal(LibraryStringManager.GetStringByName("btnCloseTxt"), Get<Button>("btnClose").Content);
-    }
 
-    [Fact]
-    public void StartShowsThe2003Screen()
-    {
-        StartAndRun();
+        Click("buttonRun");
+        Plugin.Advance(2000);
         Assert.Equal(1, Get<UIElement>("MenuCtrl").Opacity);
         Assert.Equal(0, Get<UIElement>("RibbonCtrl2010").Opacity);
         string screen = Plugin.Show(null);
@@ -208,14 +205,34 @@ public class AppTests : IDisposable
     }
 
     [Fact]
-    public void AClickOnThe2010ScreenFlipsBackAndCleansUp()
+    public void ASequenceStepNamingNoElementIsSkipped()
     {
         StartAndRun();
-        RunCommand(null, "StandardInsertTable");
+        var presenter = (TransitionPresenterBase)((FrameworkElement)Get<FrameworkElement>("MenuCtrl").Parent).Parent;
+        TransitionSequence seq = presenter.GetSequence("NoSuchCommand");
+        seq.Items.Add(new TransitionSequenceItem { Name = "NoSuchElement", CommandType = TransitionCommandType.Activate });
+        seq.Items.Add(new TransitionSequenceItem { Name = "Insert", CommandType = TransitionCommandType.Activate });
+        bool played = false;
+        seq.PropertyChanged += (sender, e) => played = true;
+        var page = new List<string>();
+        Plugin.PageOutput += page.Add;
+        presenter.RunSequence(seq);
+        Plugin.Advance(3000);
+        Assert.True(played);
+        Assert.Empty(page);
+        Assert.Equal(1, SelectedTab());
+    }
+
+    [Fact]
+    public void AClickOnThe2010ScreenStopsTheSequenceFlipsBackAndCleansUp()
+    {
+        StartAndRun();
+        // clicked midway: the table menu is open, its item not yet highlighted
+        RunCommand(null, "StandardInsertTable", 2500);
         Mellelix.Silverlight.Controls.Menu.Menu menu = Get<Ribbon>("RibbonCtrl").Menus.First(m => m.MenuItems.Cast<FrameworkElement>().Any(i => i.Name == "MenuTableInsert"));
         Assert.Equal(Visibility.Visible, menu.Visibility);
         Click("ClickRect");
-        Plugin.Advance(1500);
+        Plugin.Advance(6000);
         Assert.Equal(1, Get<UIElement>("MenuCtrl").Opacity);
         Assert.Equal(0, Get<UIElement>("RibbonCtrl2010").Opacity);
         Assert.Equal(Visibility.Collapsed, menu.Visibility);

@@ -21,14 +21,6 @@ public class OutOfBrowserTests : IDisposable
         Plugin.Advance(1500);
     }
 
-    static void Click(string name)
-    {
-        UIElement e = Plugin.Find(name);
-        Plugin.MouseDown(e, new Point());
-        Plugin.MouseUp(e, new Point());
-        Plugin.Advance(100);
-    }
-
     static byte[] Copy()
     {
         using (var store = IsolatedStorageFile.GetUserStoreForApplication())
@@ -64,11 +56,11 @@ public class OutOfBrowserTests : IDisposable
     public void InstallCopiesTheZipAndASecondInstallSaysItIsInstalled()
     {
         Start(false);
-        Click("btnInstall");
+        AppTests.Click("btnInstall");
         Assert.Equal(InstallState.Installed, Application.Current.InstallState);
         Assert.Equal(File.ReadAllBytes(Path.Combine(Path.GetDirectoryName(typeof(App).Assembly.Location), "WordResources.zip")), Copy());
 
-        Click("btnInstall");
+        AppTests.Click("btnInstall");
         Assert.Contains("MessageBox: The guide is already installed.", page);
 
         Start(false);
@@ -92,8 +84,8 @@ public class OutOfBrowserTests : IDisposable
     public void CloseAndReferenceGoToThePage()
     {
         Start(false);
-        Click("btnClose");
-        Click("btnReference");
+        AppTests.Click("btnClose");
+        AppTests.Click("btnReference");
         Assert.Equal(new[] { "page: CloseWindow()", "navigate: http://www.example.com/reference _blank" }, page);
     }
 

@@ -10,8 +10,7 @@ namespace TransitionCommon {
 		// turns the element about its projection's property (e.g. PlaneProjection.RotationYProperty);
 		// its opacity changes half-way, as a card shows its other side
 		public static void FlipElement( UIElement element, object property, double fromAngle, double toAngle, double fromOpacity, double toOpacity, EventHandler completed ) {
-			if ( !( element.Projection is PlaneProjection ) )
-				element.Projection = new PlaneProjection();
+			element.Projection = new PlaneProjection();
 
 			DoubleAnimation turn = new DoubleAnimation();
 			turn.From = fromAngle;
@@ -42,20 +41,21 @@ namespace TransitionCommon {
 			Begin( completed, fade );
 		}
 
-		private static EasingDoubleKeyFrame KeyFrame( int milliseconds, double value ) {
+		internal static EasingDoubleKeyFrame KeyFrame( int milliseconds, double value ) {
 			EasingDoubleKeyFrame kf = new EasingDoubleKeyFrame();
 			kf.KeyTime = KeyTime.FromTimeSpan( TimeSpan.FromMilliseconds( milliseconds ) );
 			kf.Value = value;
 			return kf;
 		}
 
-		private static void Begin( EventHandler completed, params Timeline[] animations ) {
+		internal static Storyboard Begin( EventHandler completed, params Timeline[] animations ) {
 			Storyboard sb = new Storyboard();
 			foreach ( Timeline t in animations )
 				sb.Children.Add( t );
 			if ( completed != null )
 				sb.Completed += completed;
 			sb.Begin();
+			return sb;
 		}
 	}
 }

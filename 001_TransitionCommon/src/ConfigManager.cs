@@ -36,10 +36,6 @@ namespace TransitionCommon {
 		}
 
 		static void client_OpenReadCompleted( object sender, OpenReadCompletedEventArgs e ) {
-			if ( e.Error != null ) {
-				System.Diagnostics.Debug.WriteLine( e.Error );
-				return;
-			}
 			ReadCompleted( e.Result );
 		}
 
@@ -68,7 +64,7 @@ namespace TransitionCommon {
 			return image;
 		}
 
-		private static string ReadText( string path ) {
+		internal static string ReadText( string path ) {
 			StreamResourceInfo sri = Application.GetResourceStream( ResourceZIP, new Uri( path, UriKind.Relative ) );
 			using ( StreamReader reader = new StreamReader( sri.Stream ) ) {
 				return reader.ReadToEnd();

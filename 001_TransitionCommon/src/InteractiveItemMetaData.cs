@@ -14,7 +14,6 @@ namespace TransitionCommon {
 			Text = text;
 			IconName = iconName;
 			ToolTip = toolTip;
-			ToolTipType = toolTipType;
 		}
 
 		[XmlAttribute]
@@ -28,9 +27,6 @@ namespace TransitionCommon {
 
 		[XmlAttribute]
 		public string ToolTip { get; set; } = "";
-
-		[XmlAttribute]
-		public ToolTipTypes ToolTipType { get; set; }
 
 		public void SetControl( DependencyObject control ) {
 			this.control = control;

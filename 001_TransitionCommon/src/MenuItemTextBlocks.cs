@@ -17,7 +17,7 @@ namespace TransitionCommon {
 			FontManager.SetTextBlockFonts( tb );
 			string text = mi.Text;
 			int i = text.IndexOf( '&' );
-			if ( i < 0 || i == text.Length - 1 ) {
+			if ( i < 0 ) {
 				tb.Text = text;
 				return tb;
 			}

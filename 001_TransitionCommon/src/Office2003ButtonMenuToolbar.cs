@@ -23,7 +23,6 @@ namespace TransitionCommon {
 		}
 
 		public override void CreateControls() {
-			buttons.Children.Clear();
 			foreach ( MenuItemMetaData mi in metaData ) {
 				Button button = new Button();
 				button.Name = mi.Name;

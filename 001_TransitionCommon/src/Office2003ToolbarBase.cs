@@ -1,18 +1,15 @@
 using System;
 using System.Collections.Generic;
-using System.IO;
 using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
-using System.Windows.Resources;
 
 namespace TransitionCommon {
 	public class Office2003ToolbarBase : UserControl {
 		protected List<MenuItemMetaData> metaData = new List<MenuItemMetaData>();
 		protected string Culture = "";
 		private string barName = "";
-		private List<FrameworkElement> handledItems = new List<FrameworkElement>();
 
 		public event ClickEventHandler Click;
 		public event ToolTipHandler MouseOver;
@@ -24,13 +21,7 @@ namespace TransitionCommon {
 		}
 
 		public void Load() {
-			Uri uri = new Uri( ConfigManager.GetXMLURI( barName ), UriKind.Relative );
-			StreamResourceInfo sri = Application.GetResourceStream( ConfigManager.ResourceZIP, uri );
-			string xmlString = "";
-			using ( StreamReader sr = new StreamReader( sri.Stream ) ) {
-				xmlString = sr.ReadToEnd();
-			}
-			metaData = Utility.DeserializeFromString( xmlString, metaData.GetType() ) as List<MenuItemMetaData>;
+			metaData = Utility.DeserializeFromString( ConfigManager.ReadText( ConfigManager.GetXMLURI( barName ) ), metaData.GetType() ) as List<MenuItemMetaData>;
 			CreateControls();
 			AddSubmenuHandling();
 		}
@@ -55,11 +46,11 @@ namespace TransitionCommon {
 				( item as Button ).Click += new RoutedEventHandler( item_Click );
 			else
 				item.MouseLeftButtonUp += new MouseButtonEventHandler( item_MouseLeftButtonUp );
-			handledItems.Add( item );
 		}
 
 		public void CleanupMenuItemEventHandlers() {
-			foreach ( FrameworkElement item in handledItems ) {
+			foreach ( MenuItemMetaData mi in metaData ) {
+				FrameworkElement item = mi.GetControl() as FrameworkElement;
 				item.MouseEnter -= new MouseEventHandler( item_MouseEnter );
 				item.MouseLeave -= new MouseEventHandler( item_MouseLeave );
 				if ( item is Button )
@@ -67,7 +58,6 @@ namespace TransitionCommon {
 				else
 					item.MouseLeftButtonUp -= new MouseButtonEventHandler( item_MouseLeftButtonUp );
 			}
-			handledItems.Clear();
 		}
 
 		private MenuItemMetaData GetMetaData( string name ) {
@@ -76,13 +66,13 @@ namespace TransitionCommon {
 
 		void item_MouseEnter( object sender, MouseEventArgs e ) {
 			MenuItemMetaData mi = GetMetaData( ( sender as FrameworkElement ).Name );
-			if ( MouseOver != null && mi != null )
+			if ( MouseOver != null )
 				MouseOver( mi.ToolTip );
 		}
 
 		void item_MouseLeave( object sender, MouseEventArgs e ) {
 			MenuItemMetaData mi = GetMetaData( ( sender as FrameworkElement ).Name );
-			if ( MouseOff != null && mi != null )
+			if ( MouseOff != null )
 				MouseOff( mi.ToolTip );
 		}
 
@@ -105,48 +95,40 @@ namespace TransitionCommon {
 
 		// a header opens its submenu (its Content) on click, and on hover once a menu is open
 		private void AddSubmenuHandling() {
-			foreach ( MenuItemMetaData mi in metaData ) {
-				ContentControl menu = mi.GetControl() as ContentControl;
-				if ( mi.HasChildren && menu != null && menu.Content is UIElement ) {
-					( menu.Content as UIElement ).Visibility = Visibility.Collapsed;
-					menu.MouseLeftButtonUp += new MouseButtonEventHandler( submenu_MouseLeftButtonUp );
-					menu.MouseEnter += new MouseEventHandler( submenu_MouseEnter );
-				}
+			foreach ( MenuItemMetaData mi in metaData.Where( x => x.HasChildren ) ) {
+				( mi.GetControl() as UIElement ).MouseLeftButtonUp += new MouseButtonEventHandler( submenu_MouseLeftButtonUp );
+				( mi.GetControl() as UIElement ).MouseEnter += new MouseEventHandler( submenu_MouseEnter );
 			}
+			CloseSubmenus( null );
 		}
 
 		void submenu_MouseLeftButtonUp( object sender, MouseButtonEventArgs e ) {
 			e.Handled = true;
-			ContentControl menu = sender as ContentControl;
-			if ( ( menu.Content as UIElement ).Visibility == Visibility.Visible && string.IsNullOrEmpty( GetMetaData( menu.Name ).Parent ) )
-				CloseSubmenus( null );
-			else
-				CloseSubmenus( menu );
+			MenuItemMetaData mi = GetMetaData( ( sender as FrameworkElement ).Name );
+			CloseSubmenus( IsOpen( mi ) && string.IsNullOrEmpty( mi.Parent ) ? null : mi );
 		}
 
 		void submenu_MouseEnter( object sender, MouseEventArgs e ) {
-			ContentControl menu = sender as ContentControl;
-			bool anyOpen = metaData.Any( x => IsOpen( x ) );
-			if ( anyOpen || !string.IsNullOrEmpty( GetMetaData( menu.Name ).Parent ) )
-				CloseSubmenus( menu );
+			MenuItemMetaData mi = GetMetaData( ( sender as FrameworkElement ).Name );
+			if ( !string.IsNullOrEmpty( mi.Parent ) || metaData.Any( x => IsOpen( x ) ) )
+				CloseSubmenus( mi );
+		}
+
+		private UIElement Submenu( MenuItemMetaData mi ) {
+			return ( mi.GetControl() as ContentControl ).Content as UIElement;
 		}
 
 		private bool IsOpen( MenuItemMetaData mi ) {
-			ContentControl menu = mi.GetControl() as ContentControl;
-			return mi.HasChildren && menu != null && menu.Content is UIElement && ( menu.Content as UIElement ).Visibility == Visibility.Visible;
+			return mi.HasChildren && Submenu( mi ).Visibility == Visibility.Visible;
 		}
 
-		// closes every submenu except those on the way to open, then opens open (null: close all)
-		private void CloseSubmenus( ContentControl open ) {
-			MenuItemMetaData path = open == null ? null : GetMetaData( open.Name );
+		// shows the submenus on the way to open and closes the others (null: all)
+		private void CloseSubmenus( MenuItemMetaData open ) {
 			List<MenuItemMetaData> keep = new List<MenuItemMetaData>();
-			for ( ; path != null; path = GetMetaData( path.Parent ) )
-				keep.Add( path );
-
-			foreach ( MenuItemMetaData mi in metaData ) {
-				if ( IsOpen( mi ) || keep.Contains( mi ) )
-					( ( mi.GetControl() as ContentControl ).Content as UIElement ).Visibility = keep.Contains( mi ) ? Visibility.Visible : Visibility.Collapsed;
-			}
+			for ( ; open != null; open = GetMetaData( open.Parent ) )
+				keep.Add( open );
+			foreach ( MenuItemMetaData mi in metaData.Where( x => x.HasChildren ) )
+				Submenu( mi ).Visibility = keep.Contains( mi ) ? Visibility.Visible : Visibility.Collapsed;
 		}
 
 		#endregion

@@ -1,15 +1,14 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Media.Animation;
-using Mellelix.Silverlight.Controls;
 
 namespace TransitionCommon {
 	public class Office2010ControlBase : UserControl, ITransitionView, ITransitionViewPassive {
 		private List<InteractiveItemMetaData> ItemList = new List<InteractiveItemMetaData>();
-		private Storyboard running = null;
 		public bool IsAdminMode = false;
 
 		public event EventHandler OnAnimatedIn;
@@ -20,7 +19,7 @@ namespace TransitionCommon {
 			DependencyObject obj = FindName( findName ) as DependencyObject;
 			if ( obj != null )
 				return obj;
-			return Helper.GetChildByName( this, findName );
+			return Mellelix.Silverlight.Controls.Helper.GetChildByName( this, findName );
 		}
 
 		public virtual void Localize( string lang ) {
@@ -37,11 +36,7 @@ namespace TransitionCommon {
 		public void ApplyRibbonMetaData() {
 			foreach ( InteractiveItemMetaData item in ItemList ) {
 				DependencyObject ctrl = FindItem( item.Name );
-				item.SetControl( ctrl );
-				if ( ctrl == null )
-					continue;
-
-				ITransitionObject t = TransitionObjectBase.CreateObject( ctrl );
+				ITransitionObject t = ctrl == null ? null : TransitionObjectBase.CreateObject( ctrl );
 				item.SetTransObj( t );
 				if ( t != null ) {
 					if ( item.Text != "" ) t.SetText( item.Text );
@@ -52,33 +47,16 @@ namespace TransitionCommon {
 		}
 
 		void item_Click( string senderName, string pathText ) {
-			Clicked( senderName );
+			if ( Click != null )
+				Click( senderName, pathText );
 		}
 
 		public void ClickMe() {
-			Clicked( Name );
+			item_Click( Name, string.Empty );
 		}
 
-		private void Clicked( string senderName ) {
-			if ( Click != null )
-				Click( senderName, string.Empty );
-		}
-
-		// the item's transition object, made (and kept) for a named element that has no metadata
 		private ITransitionObject GetTransObj( string itemName ) {
-			foreach ( InteractiveItemMetaData item in ItemList ) {
-				if ( item.Name == itemName && item.GetTransObj() != null )
-					return item.GetTransObj();
-			}
-			DependencyObject ctrl = FindItem( itemName );
-			if ( ctrl == null )
-				return null;
-
-			InteractiveItemMetaData found = new InteractiveItemMetaData( itemName, "", "", "", ToolTipTypes.Empty );
-			found.SetControl( ctrl );
-			found.SetTransObj( TransitionObjectBase.CreateObject( ctrl ) );
-			ItemList.Add( found );
-			return found.GetTransObj();
+			return ItemList.First( x => x.Name == itemName ).GetTransObj();
 		}
 
 		#region ITransitionViewPassive Members
@@ -86,15 +64,11 @@ namespace TransitionCommon {
 		public event ClickEventHandler Click;
 
 		public void Activate( string itemName ) {
-			ITransitionObject t = GetTransObj( itemName );
-			if ( t != null )
-				t.Activate();
+			GetTransObj( itemName ).Activate();
 		}
 
 		public void Deactivate( string itemName ) {
-			ITransitionObject t = GetTransObj( itemName );
-			if ( t != null )
-				t.Deactivate();
+			GetTransObj( itemName ).Deactivate();
 		}
 
 		#endregion
@@ -113,51 +87,44 @@ namespace TransitionCommon {
 					OnAnimatedIn( this, EventArgs.Empty );
 				return;
 			}
-			Run( GetAnimateInSB() );
+			GetAnimateInSB().Begin();
 		}
 
 		public void AnimateOut() {
 			IsHitTestVisible = false;
 			if ( Opacity == 0 || Visibility == Visibility.Collapsed )
 				return;
-			Run( GetAnimateOutSB() );
+			GetAnimateOutSB().Begin();
 		}
 
 		public Storyboard GetAnimateInSB() {
-			Storyboard sb = Fade( 1 );
-			sb.Completed += new EventHandler( AnimateIn_Completed );
-			return sb;
+			return Fade( 1, new EventHandler( AnimateIn_Completed ) );
 		}
 
 		public Storyboard GetAnimateOutSB() {
-			Storyboard sb = Fade( 0 );
-			sb.Completed += new EventHandler( AnimateOut_Completed );
-			return sb;
+			return Fade( 0, new EventHandler( AnimateOut_Completed ) );
 		}
 
+		// the animation ends in a plain value, so that a later Opacity set is seen
 		void AnimateIn_Completed( object sender, EventArgs e ) {
-			Done( sender as Storyboard, 1 );
+			( sender as Storyboard ).Stop();
+			Opacity = 1;
 			if ( OnAnimatedIn != null )
 				OnAnimatedIn( this, EventArgs.Empty );
 		}
 
 		void AnimateOut_Completed( object sender, EventArgs e ) {
-			Done( sender as Storyboard, 0 );
+			( sender as Storyboard ).Stop();
+			Opacity = 0;
 			Visibility = Visibility.Collapsed;
 			if ( OnAnimatedOut != null )
 				OnAnimatedOut( this, EventArgs.Empty );
 		}
 
-		public virtual void AddChildWindow( FrameworkElement ele, Point point ) {
-			if ( this.Content is Canvas ) {
-				Canvas c = this.Content as Canvas;
-				c.Children.Add( ele );
-				Canvas.SetLeft( ele, point.X );
-				Canvas.SetTop( ele, point.Y );
-			}
+		public void AddChildWindow( FrameworkElement ele, Point point ) {
 		}
 
-		private Storyboard Fade( double to ) {
+		private Storyboard Fade( double to, EventHandler completed ) {
 			Storyboard sb = new Storyboard();
 			DoubleAnimation da = new DoubleAnimation();
 			da.From = Opacity;
@@ -166,22 +133,8 @@ namespace TransitionCommon {
 			sb.Children.Add( da );
 			Storyboard.SetTarget( da, this );
 			Storyboard.SetTargetProperty( da, new PropertyPath( "(UIElement.Opacity)" ) );
+			sb.Completed += completed;
 			return sb;
-		}
-
-		private void Run( Storyboard sb ) {
-			if ( running != null )
-				running.Stop();
-			running = sb;
-			sb.Begin();
-		}
-
-		// the animation ends in a plain value, so that a later Opacity set is seen
-		private void Done( Storyboard sb, double opacity ) {
-			sb.Stop();
-			if ( running == sb )
-				running = null;
-			Opacity = opacity;
 		}
 
 		#endregion

@@ -122,27 +122,20 @@ namespace TransitionCommon {
 		}
 
 		void stepTimer_Tick( object sender, EventArgs e ) {
-			TransitionSequence seq = runSequence;
-			if ( seq == null ) {
-				stepTimer.Stop();
-			}
-			else if ( runIndex < seq.Items.Count ) {
-				PlayItem( seq.Items[ runIndex++ ] );
+			if ( runIndex < runSequence.Items.Count ) {
+				PlayItem( runSequence.Items[ runIndex++ ] );
 			}
 			else {
 				stepTimer.Stop();
-				runSequence = null;
-				seq.Played();
+				runSequence.Played();
 			}
 		}
 
 		private void PlayItem( TransitionSequenceItem item ) {
 			FrameworkElement element;
 			TransitionViewMetaData vMeta = FindElement( item.Name, out element );
-			if ( vMeta == null ) {
-				System.Diagnostics.Debug.WriteLine( "sequence item not found: " + item.Name );
+			if ( vMeta == null )
 				return;
-			}
 			if ( vMeta.IsChildWindow ) {
 				Canvas.SetLeft( vMeta.GetControl(), vMeta.Position.X );
 				Canvas.SetTop( vMeta.GetControl(), vMeta.Position.Y );
@@ -157,37 +150,24 @@ namespace TransitionCommon {
 			}
 
 			ITransitionViewPassive view = vMeta.GetControl() as ITransitionViewPassive;
-			if ( view != null ) {
-				view.Activate( item.Name );
-				if ( item.CommandType == TransitionCommandType.Activate )
-					activated.Add( new KeyValuePair<ITransitionViewPassive, string>( view, item.Name ) );
-			}
-			else if ( element.Tag is InteractiveItemMetaData && ( element.Tag as InteractiveItemMetaData ).GetTransObj() != null ) {
-				( element.Tag as InteractiveItemMetaData ).GetTransObj().Activate();
-			}
+			view.Activate( item.Name );
+			if ( item.CommandType == TransitionCommandType.Activate )
+				activated.Add( new KeyValuePair<ITransitionViewPassive, string>( view, item.Name ) );
 		}
 
 		// the element blinks twice
 		private void Highlight( FrameworkElement element ) {
 			DoubleAnimationUsingKeyFrames blink = new DoubleAnimationUsingKeyFrames();
 			double[] values = { 1, 0.3, 1, 0.3, 1 };
-			for ( int i = 0; i < values.Length; i++ ) {
-				EasingDoubleKeyFrame kf = new EasingDoubleKeyFrame();
-				kf.KeyTime = KeyTime.FromTimeSpan( TimeSpan.FromMilliseconds( i * StepTime / 8 ) );
-				kf.Value = values[ i ];
-				blink.KeyFrames.Add( kf );
-			}
-			Storyboard sb = new Storyboard();
-			sb.Children.Add( blink );
+			for ( int i = 0; i < values.Length; i++ )
+				blink.KeyFrames.Add( AnimationUtil.KeyFrame( i * StepTime / 8, values[ i ] ) );
 			Storyboard.SetTarget( blink, element );
 			Storyboard.SetTargetProperty( blink, new PropertyPath( "(UIElement.Opacity)" ) );
-			animations.Add( sb );
-			sb.Begin();
+			animations.Add( AnimationUtil.Begin( null, blink ) );
 		}
 
 		public void ClearAnimations() {
 			stepTimer.Stop();
-			runSequence = null;
 			foreach ( Storyboard sb in animations )
 				sb.Stop();
 			animations.Clear();
