@@ -363,6 +363,27 @@ public class ControlsTests
     }
 
     [Fact]
+    public void ButtonGroupMenuItemTogglesLikeItsLargeTwin()
+    {
+        var group = new ButtonGroupMenuItem();
+        for (int i = 0; i < 3; i++)
+            group.Buttons.Add(new MenuButton());
+        group.IsToggleGroup = true;
+        Shown(group);
+        group.SelectedIndex = 0;
+
+        group.Buttons[1].canvasMenuButtonIconClickSurface_MouseLeftButtonDown(null, null);
+        group.Buttons[1].canvasMenuButtonIconClickSurface_MouseLeftButtonUp(null, null);
+        Assert.Equal(1, group.SelectedIndex);
+        Assert.False(group.Buttons[0].IsSelected);
+        Assert.True(group.Buttons[1].IsSelected);
+
+        group.IsToggleGroup = false;
+        group.Buttons[1].canvasMenuButtonIconClickSurface_MouseLeftButtonUp(null, null);
+        Assert.False(group.Buttons[1].IsSelected);
+    }
+
+    [Fact]
     public void DocumentPageTakesItsMarginsAndBecomesTheActivePage()
     {
         var document = new Document();

@@ -7,11 +7,6 @@ namespace Mellelix.Silverlight.Controls.Menu
     /// </summary>
     public class LargeMenuButton : MenuButton
     {
-        public LargeMenuButton()
-        {
-            ToggleGroupID = String.Empty;
-        }
-
         internal override void Released()
         {
             LargeButtonGroupMenuItem group = ParentMenuButtonGroup;
@@ -25,13 +20,6 @@ namespace Mellelix.Silverlight.Controls.Menu
                 IsSelected = IsToggleButton && !IsSelected;
         }
 
-        public bool IsToggleButton { get; set; }
-
-        /// <summary>
-        /// Buttons with the same ID are toggled exclusively
-        /// </summary>
-        public string ToggleGroupID { get; set; }
-
-        public LargeButtonGroupMenuItem ParentMenuButtonGroup { get; set; }
+        public new LargeButtonGroupMenuItem ParentMenuButtonGroup { get; set; }
     }
 }

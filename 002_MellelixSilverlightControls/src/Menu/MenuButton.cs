@@ -1,3 +1,4 @@
+using System;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
@@ -6,7 +7,7 @@ using System.Windows.Media;
 namespace Mellelix.Silverlight.Controls.Menu
 {
     /// <summary>
-    /// A small icon button of a ButtonGroupMenuItem; shows pressed while the mouse is down
+    /// A small icon button of a ButtonGroupMenuItem, plain or toggled; shows pressed while the mouse is down
     /// </summary>
     [TemplatePart(Name = ButtonBorder, Type = typeof(Border))]
     public class MenuButton : Control
@@ -21,6 +22,7 @@ namespace Mellelix.Silverlight.Controls.Menu
         public MenuButton()
         {
             DefaultStyleKey = GetType();
+            ToggleGroupID = String.Empty;
             MouseLeftButtonDown += canvasMenuButtonIconClickSurface_MouseLeftButtonDown;
             MouseLeftButtonUp += canvasMenuButtonIconClickSurface_MouseLeftButtonUp;
         }
@@ -47,6 +49,15 @@ namespace Mellelix.Silverlight.Controls.Menu
 
         internal virtual void Released()
         {
+            ButtonGroupMenuItem group = ParentMenuButtonGroup;
+            if (group != null && (group.IsToggleGroup || ToggleGroupID != String.Empty))
+            {
+                // exclusive: the group deselects the others
+                group.SelectedIndex = -1;
+                group.SelectedIndex = group.Buttons.IndexOf(this);
+            }
+            else
+                IsSelected = IsToggleButton && !IsSelected;
         }
 
         private void ShowState()
@@ -61,6 +72,15 @@ namespace Mellelix.Silverlight.Controls.Menu
             get { return (ImageSource)GetValue(SourceProperty); }
             set { SetValue(SourceProperty, value); }
         }
+
+        public bool IsToggleButton { get; set; }
+
+        /// <summary>
+        /// Buttons with the same ID are toggled exclusively
+        /// </summary>
+        public string ToggleGroupID { get; set; }
+
+        public ButtonGroupMenuItem ParentMenuButtonGroup { get; set; }
 
         public bool IsSelected
         {
