@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.IO;
 using System.IO.Compression;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Interop;
 using System.Windows.Markup;
 using System.Windows.Resources;
@@ -95,9 +94,7 @@ namespace System.Windows
             Stream stream = null;
             if (c >= 0)
             {
-                string name = s.Substring(0, c).TrimStart('/');
-                Assembly a = AppDomain.CurrentDomain.GetAssemblies().FirstOrDefault(x => x.GetName().Name == name) ?? Assembly.Load(name);
-                stream = a.GetManifestResourceStream(s.Substring(c + 11));
+                stream = XamlLoader.FindAssembly(s.Substring(0, c).TrimStart('/')).GetManifestResourceStream(s.Substring(c + 11));
             }
             else if (!uriResource.IsAbsoluteUri && Current != null)
                 stream = Current.GetType().Assembly.GetManifestResourceStream(s.TrimStart('/'));
@@ -106,20 +103,22 @@ namespace System.Windows
 
         public static StreamResourceInfo GetResourceStream(StreamResourceInfo zipPackageStreamResourceInfo, Uri uriResource)
         {
-            Stream zip = zipPackageStreamResourceInfo.Stream, copy = new MemoryStream();
-            if (zip.CanSeek) zip.Position = 0;
-            zip.CopyTo(copy);
+            Stream zip = zipPackageStreamResourceInfo.Stream;
             if (zip.CanSeek) zip.Position = 0;
             string name = uriResource.OriginalString.TrimStart('/').Replace('\\', '/');
-            using (var archive = new ZipArchive(copy, ZipArchiveMode.Read))
+            MemoryStream result = null;
+            using (var archive = new ZipArchive(zip, ZipArchiveMode.Read, true))
             {
                 ZipArchiveEntry entry = archive.Entries.FirstOrDefault(e => string.Equals(e.FullName.Replace('\\', '/'), name, StringComparison.OrdinalIgnoreCase));
-                if (entry == null) return null;
-                var result = new MemoryStream();
-                using (Stream s = entry.Open()) s.CopyTo(result);
-                result.Position = 0;
-                return new StreamResourceInfo(result, null);
+                if (entry != null)
+                {
+                    result = new MemoryStream();
+                    using (Stream s = entry.Open()) s.CopyTo(result);
+                    result.Position = 0;
+                }
             }
+            if (zip.CanSeek) zip.Position = 0;
+            return result == null ? null : new StreamResourceInfo(result, null);
         }
     }
 

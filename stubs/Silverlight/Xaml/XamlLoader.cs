@@ -77,7 +77,7 @@ namespace System.Windows.Markup
             return a.GetManifestResourceNames().FirstOrDefault(n => string.Equals(n, path, StringComparison.OrdinalIgnoreCase));
         }
 
-        static Assembly FindAssembly(string name)
+        internal static Assembly FindAssembly(string name)
         {
             return AppDomain.CurrentDomain.GetAssemblies().FirstOrDefault(a => a.GetName().Name == name) ?? Assembly.Load(name);
         }
