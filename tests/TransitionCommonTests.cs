@@ -172,4 +172,17 @@ public class TransitionCommonTests
         Click(bold);
         Assert.Equal(4, said.Count);
     }
+
+    // LoadDefaultView shows the 2003 view again by a plain Opacity after it has faded out
+    [Fact]
+    public void A2003ViewThatFadedOutTakesALaterOpacity()
+    {
+        Plugin.Reset();
+        var view = new Office2003ControlBase();
+        view.AnimateOut();
+        Plugin.Advance(1000);
+        Assert.Equal(0, view.Opacity);
+        view.Opacity = 1;
+        Assert.Equal(1, view.Opacity);
+    }
 }

@@ -182,6 +182,7 @@ namespace TransitionCommon {
 		void AnimateOut_Completed( object sender, EventArgs e ) {
 			Storyboard storyboard = sender as Storyboard;
 			storyboard.Completed -= new EventHandler( AnimateOut_Completed );
+			storyboard.Stop();
 			this.Opacity = 0;
 		}
 

@@ -11,7 +11,7 @@ using System.Windows.Interop;
 namespace SilverlightHost
 {
     // usage: SilverlightHost <app assembly> [key=value,...] [--oob]; commands on stdin:
-    // wait MS | click NAME | over NAME | out NAME | show [NAME] | get NAME PROPERTY | uninstall | quit
+    // wait MS | click NAME | over NAME | out NAME | show [NAME] | get NAME PROPERTY | select NAME N | type NAME TEXT | uninstall | quit
     static class Program
     {
         static int Main(string[] args)
@@ -60,13 +60,19 @@ namespace SilverlightHost
             if (w.Length > 1 && e == null) { Console.WriteLine("no element " + w[1]); return; }
             var fe = e as FrameworkElement;
             Point middle = fe == null ? new Point() : new Point(fe.ActualWidth / 2, fe.ActualHeight / 2);
-            switch (w.Length == 2 ? w[0] : w.Length == 3 && w[0] == "get" ? "get" : "")
+            switch (w.Length == 2 ? w[0] : w.Length == 3 && (w[0] == "get" || w[0] == "select" || w[0] == "type") ? w[0] : "")
             {
-                case "click": Plugin.Guard(() => { Plugin.MouseDown(e, middle); Plugin.MouseUp(e, middle); }); break;
+                case "click": Plugin.Guard(() => { Plugin.MouseEnter(e); Plugin.MouseDown(e, middle); Plugin.MouseUp(e, middle); }); break;
                 case "over": Plugin.Guard(() => Plugin.MouseEnter(e)); break;
                 case "out": Plugin.Guard(() => Plugin.MouseLeave(e)); break;
                 case "show": Console.Write(Plugin.Show(e)); return;
                 case "get": Console.WriteLine(w[1] + "." + w[2] + " = " + Get(e, w[2])); return;
+                case "select" when int.TryParse(w[2], out ms):
+                    bool picked = true;
+                    Plugin.Guard(() => picked = Plugin.Select(e, ms));
+                    if (!picked) Console.WriteLine("no item " + ms + " in " + w[1]);
+                    break;
+                case "type": Plugin.Guard(() => Plugin.Type(e, w[2])); break;
                 default: Console.WriteLine("unknown command: " + string.Join(" ", w)); return;
             }
             Plugin.Advance(0);

@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Text;
 using System.Windows.Controls;
+using System.Windows.Controls.Primitives;
 using System.Windows.Input;
 
 namespace System.Windows.Interop
@@ -142,6 +143,25 @@ namespace System.Windows.Interop
             }
         }
 
+        // the user picks item N of a list: SelectedItem changes and SelectionChanged is raised; false when it has no item N
+        public static bool Select(UIElement element, int index)
+        {
+            var s = element as Selector;
+            object item = s == null || s.ItemsSource == null ? null : s.ItemsSource.Cast<object>().ElementAtOrDefault(index);
+            if (item == null || !Hittable(element)) return item != null;
+            s.SelectedItem = item;
+            return true;
+        }
+
+        // the user types TEXT into a text box, which takes the focus
+        public static void Type(UIElement element, string text)
+        {
+            var t = element as TextBox;
+            if (t == null || !Hittable(element)) return;
+            SetFocus(t);
+            t.Text = text;
+        }
+
         internal static void SetFocus(Control c)
         {
             if (focused == c) return;
@@ -177,7 +197,8 @@ namespace System.Windows.Interop
             sb.Append(' ', depth * 2).Append(e.GetType().Name);
             var f = e as FrameworkElement;
             if (f != null && !string.IsNullOrEmpty(f.Name)) sb.Append(' ').Append(f.Name);
-            string text = e is TextBlock ? ((TextBlock)e).Text : e is TextBox ? ((TextBox)e).Text : e is ContentControl ? ((ContentControl)e).Content as string : null;
+            string text = e is TextBlock ? ((TextBlock)e).Text : e is TextBox ? ((TextBox)e).Text
+                : e is Selector ? Convert.ToString(((Selector)e).SelectedItem) : e is ContentControl ? ((ContentControl)e).Content as string : null;
             if (!string.IsNullOrEmpty(text)) sb.Append(" \"").Append(text.Replace("\n", "\\n")).Append('"');
             sb.AppendLine();
             foreach (UIElement c in e.VisualChildren) Show(c, depth + 1, sb);

@@ -22,9 +22,13 @@ namespace System.Windows.Browser
 
     public sealed class HtmlWindow : ScriptObject
     {
-        // the page's clipboardData: setData("text", s) stores s, getData("text") returns it
+        // the page's clipboardData: setData("text", s) stores s and shows it as a paste would, getData("text") returns it
         static readonly ScriptObject clipboard = new ScriptObject((name, args) =>
-            name == "setData" ? (object)((Plugin.Clipboard = (string)args[1]) != null) : name == "getData" ? Plugin.Clipboard : null);
+        {
+            if (name != "setData") return name == "getData" ? Plugin.Clipboard : null;
+            Plugin.Output("clipboard: " + (Plugin.Clipboard = (string)args[1]));
+            return Plugin.Clipboard != null;
+        });
 
         internal HtmlWindow() : base((name, args) => { Plugin.Output("page: " + name + "(" + string.Join(", ", args) + ")"); return null; }) { }
 
