@@ -148,8 +148,8 @@ namespace System.Windows.Interop
         {
             var s = element as Selector;
             object item = s == null || s.ItemsSource == null ? null : s.ItemsSource.Cast<object>().ElementAtOrDefault(index);
-            if (item == null || !Hittable(element)) return item != null;
-            s.SelectedItem = item;
+            if (item == null) return false;
+            if (Hittable(element)) s.SelectedItem = item;
             return true;
         }
 
