@@ -74,6 +74,17 @@ public class ControlsTests
         Assert.Equal(2, radial.GradientStops.Count);
 
         Assert.Null(Helper.GetBrush(ButtonFormat.Large));
+
+        // a culture with a decimal comma reads the same numbers
+        System.Globalization.CultureInfo culture = System.Globalization.CultureInfo.CurrentCulture;
+        System.Globalization.CultureInfo.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
+        try
+        {
+            radial = (RadialGradientBrush)Helper.GetBrush(RadialGradientBrushes.OfficeButtonHighlightClick);
+            Assert.Equal(0.5, radial.RadiusX);
+            Assert.Equal(new Point(0.5, 0.5), radial.Center);
+        }
+        finally { System.Globalization.CultureInfo.CurrentCulture = culture; }
     }
 
     [Fact]

@@ -144,8 +144,8 @@ namespace Mellelix.Silverlight.Controls
                                     target = new RadialGradientBrush();
                                     if (reader.MoveToAttribute("GradientOrigin")) ((RadialGradientBrush)target).GradientOrigin = ParsePoint(reader.Value);
                                     if (reader.MoveToAttribute("Center")) ((RadialGradientBrush)target).Center = ParsePoint(reader.Value);
-                                    if (reader.MoveToAttribute("RadiusX")) ((RadialGradientBrush)target).RadiusX = Convert.ToDouble(reader.Value);
-                                    if (reader.MoveToAttribute("RadiusY")) ((RadialGradientBrush)target).RadiusY = Convert.ToDouble(reader.Value);
+                                    if (reader.MoveToAttribute("RadiusX")) ((RadialGradientBrush)target).RadiusX = Convert.ToDouble(reader.Value, CultureInfo.InvariantCulture);
+                                    if (reader.MoveToAttribute("RadiusY")) ((RadialGradientBrush)target).RadiusY = Convert.ToDouble(reader.Value, CultureInfo.InvariantCulture);
                                     ((RadialGradientBrush)target).GradientStops = ProcessGradientStops(brushType, reader);
                                     break;
                             }
@@ -167,7 +167,7 @@ namespace Mellelix.Silverlight.Controls
                 if (reader.Name == "GradientStop")
                 {
                     GradientStop gs = new GradientStop();
-                    if (reader.MoveToAttribute("Offset")) gs.Offset = double.Parse(reader.Value);
+                    if (reader.MoveToAttribute("Offset")) gs.Offset = double.Parse(reader.Value, CultureInfo.InvariantCulture);
                     if (reader.MoveToAttribute("Color")) gs.Color = HexToColor(reader.Value);
                     stops.Add(gs);
                 }
@@ -181,7 +181,7 @@ namespace Mellelix.Silverlight.Controls
             //return a Point based on "93,11213"
             string sX = pointAsString.Substring(0, pointAsString.IndexOf(","));
             string sY = pointAsString.Substring(pointAsString.IndexOf(",") + 1);
-            return new Point(double.Parse(sX), double.Parse(sY));
+            return new Point(double.Parse(sX, CultureInfo.InvariantCulture), double.Parse(sY, CultureInfo.InvariantCulture));
         }
 
         public static void WriteDebugLine(string message)

@@ -344,11 +344,11 @@ namespace Mellelix.Silverlight.Controls.Menu
             this.SetValue(Canvas.LeftProperty, menuPosition.X);
             this.SetValue(Canvas.TopProperty, menuPosition.Y);
 
-            // only show if this menu is hidden
-            if (this.Visibility == Visibility.Collapsed)
+            // only show if this menu is hidden or still fading out from a Hide
+            if (this.Visibility == Visibility.Collapsed || (animatingVisibility && visibilityAnimation.To == 0.0))
             {
-                // only animate if we aren't currently animating
-                if (!animatingVisibility)
+                // only animate if we aren't currently animating, unless it is that fade out
+                if (!animatingVisibility || visibilityAnimation.To == 0.0)
                 {
                     // flag as animating the visibility
                     animatingVisibility = true;

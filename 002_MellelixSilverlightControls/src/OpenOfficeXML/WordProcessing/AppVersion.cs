@@ -14,8 +14,8 @@ namespace Mellelix.Silverlight.Controls.OpenOfficeXML.WordProcessing
 		public AppVersion(string appVersion)
 		{
 			int dot = appVersion.IndexOf(".");
-			major = 1;
-			int.TryParse(appVersion.Substring(0, dot == -1 ? appVersion.Length : dot), out major);
+			if (!int.TryParse(appVersion.Substring(0, dot == -1 ? appVersion.Length : dot), out major))
+				major = 1;
 			minor = 0;
 			if (dot > -1)
 				int.TryParse(appVersion.Substring(dot + 1), out minor);
