@@ -72,6 +72,10 @@ public class OutOfBrowserTests : IDisposable
     [Fact]
     public void OutOfBrowserDownloadsTheZipNamedInTheSavedSetting()
     {
+        // no setting saved yet: the zip of the app's own name
+        Start(true);
+        Assert.Equal("100%", (Plugin.Find("percentageText") as TextBlock).Text);
+
         Start(false);
         Assert.Equal("WordResources.zip", IsolatedStorageSettings.ApplicationSettings["ResourceURI"]);
         Start(true);
@@ -92,8 +96,9 @@ public class OutOfBrowserTests : IDisposable
     [Fact]
     public void AnUnhandledErrorIsReportedToThePage()
     {
-        // out of browser with no saved ResourceURI: the start fails
-        Start(true);
+        // a zip the server does not have: the download fails
+        Plugin.Start(typeof(App).Assembly, new Dictionary<string, string> { ["ResourceZIP"] = "Missing.zip" }, false);
+        Plugin.Advance(1500);
         Assert.Single(page);
         Assert.StartsWith("error: Unhandled Error in Silverlight Application ", page[0]);
     }

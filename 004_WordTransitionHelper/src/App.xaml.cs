@@ -59,7 +59,7 @@ namespace WordTransitionHelper
                         SWReads = ConfigManager.ResourceZIP.Stream.Read(bytes, 0, bufferSize);
                         isoStream.Write(bytes, 0, SWReads);
                     }
-                    while (SWReads == bufferSize);
+                    while (SWReads > 0);
                     isoStream.Close();
                 }
             }
@@ -127,7 +127,7 @@ namespace WordTransitionHelper
                     else
                     {
                         IsolatedStorageSettings settings = IsolatedStorageSettings.ApplicationSettings;
-                        String resourceUri = settings["ResourceURI"].ToString();
+                        String resourceUri = settings.Contains("ResourceURI") ? settings["ResourceURI"].ToString() : App.oobFile;
                         ConfigManager.LoadZIPResource(resourceUri);
                     }
                 }

@@ -238,6 +238,7 @@ namespace WordTransitionHelper
             runName = senderName;
             TransitionSequence seq = GetSequence(runName);
             //subscribe property change event, when all animations are done, fade in/out happen
+            seq.PropertyChanged -= seq_PropertyChanged;
             seq.PropertyChanged += seq_PropertyChanged;
             
             PathText.Text = seq.MenuItemText;
