@@ -61,6 +61,8 @@ namespace TransitionCommon {
 				return;
 
 			bar.Click -= new ClickEventHandler( bar_Click );
+			bar.MouseOver -= new ToolTipHandler( bar_MouseOver );
+			bar.MouseOff -= new ToolTipHandler( bar_MouseOff );
 			bar.CleanupMenuItemEventHandlers();
 			toolbars.Remove( bar );
 		}
