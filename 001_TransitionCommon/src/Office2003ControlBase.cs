@@ -29,7 +29,6 @@ namespace TransitionCommon {
 				item.SetControl( ctrl );
 				
 				if ( ctrl != null ) {
-					Control c = ctrl as Control;
 					FrameworkElement fe = ctrl as FrameworkElement;
 					fe.Tag = item;
 

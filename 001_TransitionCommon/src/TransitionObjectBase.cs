@@ -33,8 +33,6 @@ namespace TransitionCommon {
 		}
 
 		public static ITransitionObject CreateObject( object o ) {
-			ITransitionObject rtb = null;
-
 			switch ( o.GetType().ToString() ) {
 				case "Mellelix.Silverlight.Controls.Menu.MenuTitleItem":
 					return new TransitionRibbonMenuTitleItem( o );
@@ -78,7 +76,7 @@ namespace TransitionCommon {
 					return new TransitionRibbonSingleImageMenuItem( o );
 
 			}
-			return rtb;
+			return null;
 		}
 
 
