@@ -31,11 +31,11 @@ namespace TransitionCommon {
 		public override void View( bool isContext ) {
 			this.tab.IsContextMenu = isContext;
 			if ( isContext )
-				this.tab.SetPathWidthFigures( ( (FrameworkElement)this.tab ).ActualWidth );
+				this.tab.SetPathWidthFigures( this.tab.ActualWidth );
 
-			( (FrameworkElement)this.tab ).Visibility = Visibility.Visible;
-			if ( ( (FrameworkElement)this.tab ).Opacity < 1 )
-				( (FrameworkElement)this.tab ).Opacity = 1;
+			this.tab.Visibility = Visibility.Visible;
+			if ( this.tab.Opacity < 1 )
+				this.tab.Opacity = 1;
 		}
 
 		public override void Deactivate() {
@@ -50,7 +50,7 @@ namespace TransitionCommon {
 		}
 
 		public override void Hide() {
-			( (FrameworkElement)this.tab ).Visibility = Visibility.Collapsed;
+			this.tab.Visibility = Visibility.Collapsed;
 		}
 
 	}
