@@ -111,8 +111,8 @@ namespace TransitionCommon
                             {
                                 if (child is RibbonButtonGroup)
                                 {
-                                    var group1 = child as RibbonButtonGroup;
-                                    foreach (RibbonButtonGroupButton button in group1.Buttons)
+                                    var buttonGroup = child as RibbonButtonGroup;
+                                    foreach (RibbonButtonGroupButton button in buttonGroup.Buttons)
                                     {
                                         if (button.Name == name)
                                             return button;

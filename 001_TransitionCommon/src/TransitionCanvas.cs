@@ -3,11 +3,11 @@ using System.Windows;
 
 namespace TransitionCommon {
 	public class TransitionCanvas : TransitionObjectBase {
-		Canvas c = null;
+		Canvas canvas = null;
 
 		public TransitionCanvas( object o )
 			: base( o ) {
-			this.c = o as Canvas;
+			this.canvas = o as Canvas;
 		}
 
 	}

@@ -2,15 +2,15 @@ using System.Windows.Controls;
 
 namespace TransitionCommon {
 	public class TransitionImage : TransitionObjectBase {
-		private Image i = null;
+		private Image image = null;
 
 		public TransitionImage( object o )
 			: base( o ) {
-			this.i = o as Image;
+			this.image = o as Image;
 		}
 
 		public override void SetImage( string imagePath ) {
-			this.i.Source = ConfigManager.GetIcon( imagePath );
+			this.image.Source = ConfigManager.GetIcon( imagePath );
 		}
 	}
 }

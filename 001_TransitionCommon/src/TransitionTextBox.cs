@@ -3,16 +3,16 @@ using Mellelix.Silverlight.Controls;
 
 namespace TransitionCommon {
 	public class TransitionTextBox : TransitionObjectBase {
-		private TextBox ltb = null;
+		private TextBox textBox = null;
 
 		public TransitionTextBox( object o )
 			: base( o ) {
-			this.ltb = o as TextBox;
+			this.textBox = o as TextBox;
 		}
 
 		public override void SetText( string text ) {
-			this.ltb.Text = text;
-			FontManager.SetTextBoxFonts(ltb);
+			this.textBox.Text = text;
+			FontManager.SetTextBoxFonts(textBox);
 		}
 	}
 }
