@@ -151,11 +151,7 @@ namespace TransitionCommon
                     return dobj;
             }
 
-            DependencyObject res = Helper.GetChildByName(this, name);
-            if (res != null)
-                return res;            
-
-            return null;
+            return Helper.GetChildByName(this, name);
         
         }
 
