@@ -16,9 +16,9 @@ namespace TransitionCommon {
 
 		// a name of this view's XAML (also inside its menus), else any named element of its visual tree
 		public virtual DependencyObject FindItem( string findName ) {
-			DependencyObject obj = FindName( findName ) as DependencyObject;
-			if ( obj != null )
-				return obj;
+			DependencyObject named = FindName( findName ) as DependencyObject;
+			if ( named != null )
+				return named;
 			return Mellelix.Silverlight.Controls.Helper.GetChildByName( this, findName );
 		}
 

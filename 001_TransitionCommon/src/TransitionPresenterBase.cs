@@ -102,10 +102,10 @@ namespace TransitionCommon {
 			}
 		}
 
-		// a picture of the element in the image; flag: taken as if the element were fully opaque
-		public void RenderElement( FrameworkElement element, Image image, bool flag ) {
+		// a picture of the element in the image, taken as if the element were fully opaque where asOpaque
+		public void RenderElement( FrameworkElement element, Image image, bool asOpaque ) {
 			double opacity = element.Opacity;
-			if ( flag )
+			if ( asOpaque )
 				element.Opacity = 1;
 			image.Source = new WriteableBitmap( element, null );
 			element.Opacity = opacity;
