@@ -19,7 +19,7 @@ namespace WordTransitionHelper
             ButtonOpen.HasHardBorder = true;
         }
 
-        private void Word2010BackstagePrint_Loaded(object sender, RoutedEventArgs e)
+        private void Word2010BackstageOpen_Loaded(object sender, RoutedEventArgs e)
         {
             Visibility = Visibility.Visible;
         }
