@@ -105,13 +105,13 @@ namespace Mellelix.Silverlight.Controls.Menu
 
         private void buttonGroupLayoutRoot_LayoutUpdated(object sender, EventArgs e)
         {
-            double height = 40;
+            double width = 40;
             double childrenHeight = gridButtons.ActualHeight;
             foreach (LargeMenuButton childButton in gridButtons.Children)
-                height += childButton.ActualWidth;
-            buttonGroupLayoutRoot.Width = height;
+                width += childButton.ActualWidth;
+            buttonGroupLayoutRoot.Width = width;
             buttonGroupLayoutRoot.RowDefinitions[0].Height = new GridLength(childrenHeight);
-            clipRectGeometry.Rect = new Rect(0, 0, height, childrenHeight);
+            clipRectGeometry.Rect = new Rect(0, 0, width, childrenHeight);
         }
 
         public override void OnApplyTemplate()
