@@ -142,7 +142,6 @@ namespace Mellelix.Silverlight.Controls.Menu
                     item.ParentMenu = this;
 
                     // get the max width
-                    double itemWidth = item.RealWidth;
                     maxWidth = Math.Max(maxWidth, item.RealWidth);
 
                     // get the max height
@@ -180,7 +179,6 @@ namespace Mellelix.Silverlight.Controls.Menu
                         switch (type)
                         {
                             case "Mellelix.Silverlight.Controls.Menu.MenuTitleItem":
-                                MenuTitleItem mtitem = (MenuTitleItem)item;
                                 break;
                             case "Mellelix.Silverlight.Controls.Menu.LargeMenuItem":
                                 LargeMenuItem lmitem = (LargeMenuItem)item;
@@ -195,12 +193,8 @@ namespace Mellelix.Silverlight.Controls.Menu
 
                                 break;
                             case "Mellelix.Silverlight.Controls.Menu.ButtonGroupMenuItem":
-                                ButtonGroupMenuItem bgmitem = (ButtonGroupMenuItem)item;
-
                                 break;
                             case "Mellelix.Silverlight.Controls.Menu.SingleImageMenuItem":
-                                SingleImageMenuItem simitem = (SingleImageMenuItem)item;
-
                                 break;
                             case "Mellelix.Silverlight.Controls.Menu.MenuItem":
                                 MenuItem mitem = (MenuItem)item;
