@@ -26,11 +26,7 @@ namespace Mellelix.Silverlight.Controls.Input
             this.DefaultStyleKey = typeof(DocumentPage);
             this.Size = new PageSizeLetter();
             
-            int margin;
-            this.BottomMargin = margin = 72;
-            this.TopMargin = margin;
-            this.RightMargin = margin;
-            this.LeftMargin = margin;
+            this.LeftMargin = this.RightMargin = this.TopMargin = this.BottomMargin = 72;
         }
 
         public static readonly DependencyProperty SizeProperty =
