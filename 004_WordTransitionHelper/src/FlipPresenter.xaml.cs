@@ -94,7 +94,7 @@ namespace WordTransitionHelper
                     view.Click += new ClickEventHandler(ViewPassive_Click);
                 }
             }
-            this.MouseLeftButtonUp += new MouseButtonEventHandler(FlipPresenter_MouseLeftButtonDown);
+            this.MouseLeftButtonUp += new MouseButtonEventHandler(FlipPresenter_MouseLeftButtonUp);
         }
 
         void BackstageCtrl_OnAnimatedIn(object sender, EventArgs e)
@@ -107,7 +107,7 @@ namespace WordTransitionHelper
             RibbonCtrl2010.RibbonCtrl2010.RibbonCtrl.SelectedTabIndex = 0;
         }
 
-        private void FlipPresenter_MouseLeftButtonDown(object sender, MouseButtonEventArgs e)
+        private void FlipPresenter_MouseLeftButtonUp(object sender, MouseButtonEventArgs e)
         {
             if (RibbonCtrl2010.Opacity == 1) ViewPassive_Click("",string.Empty);
         }
