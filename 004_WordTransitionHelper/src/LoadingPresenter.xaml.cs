@@ -238,7 +238,7 @@ namespace WordTransitionHelper
 
                 if (isoFile.Quota < (42 * (1024 * 1024)))//compare with 42mb
                 {
-                    storageSize = (long)(42 * (1024 * 1024));
+                    storageSize = 42 * (1024 * 1024);
 
                     try
                     {
