@@ -13,7 +13,7 @@ namespace WordTransitionHelper
     {
         TransitionSequence curSequence = null;
         bool movingItemProp = false;
-        Point p = new Point();
+        Point dragOffset = new Point();
 
         public TestPresenter()
         {
@@ -112,15 +112,15 @@ namespace WordTransitionHelper
         {
             if (movingItemProp)
             {
-                Canvas.SetLeft(ItemProps, e.GetPosition(this).X - p.X);
-                Canvas.SetTop(ItemProps, e.GetPosition(this).Y - p.Y);
+                Canvas.SetLeft(ItemProps, e.GetPosition(this).X - dragOffset.X);
+                Canvas.SetTop(ItemProps, e.GetPosition(this).Y - dragOffset.Y);
             }
         }
 
         private void ItemProps_MouseLeftButtonDown(object sender, MouseButtonEventArgs e)
         {
             movingItemProp = true;
-            p = e.GetPosition(ItemProps);
+            dragOffset = e.GetPosition(ItemProps);
         }
 
         private void ButtonCopy_Click(object sender, RoutedEventArgs e)
