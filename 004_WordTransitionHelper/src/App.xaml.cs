@@ -49,17 +49,17 @@ namespace WordTransitionHelper
             using (var isoFile = IsolatedStorageFile.GetUserStoreForApplication())
             {
                 int bufferSize = 10000;
-                int SWReads = 0;
+                int bytesRead = 0;
                 byte[] bytes = new byte[bufferSize];
                 using (IsolatedStorageFileStream isoStream = new IsolatedStorageFileStream(App.oobFile, FileMode.Create, isoFile))
                 {
 
                     do
                     {
-                        SWReads = ConfigManager.ResourceZIP.Stream.Read(bytes, 0, bufferSize);
-                        isoStream.Write(bytes, 0, SWReads);
+                        bytesRead = ConfigManager.ResourceZIP.Stream.Read(bytes, 0, bufferSize);
+                        isoStream.Write(bytes, 0, bytesRead);
                     }
-                    while (SWReads > 0);
+                    while (bytesRead > 0);
                     isoStream.Close();
                 }
             }

@@ -28,9 +28,9 @@ namespace WordTransitionHelper
 
         public override DependencyObject FindItem(string findName)
         {
-            DependencyObject obj = base.FindItem(findName);
-            if (obj != null)
-                return obj;
+            DependencyObject item = base.FindItem(findName);
+            if (item != null)
+                return item;
             else
                 return RibbonCtrl2010.FindObject(findName);
         }
