@@ -99,7 +99,7 @@ namespace WordTransitionHelper
 
         private void ComboView_SelectionChanged(object sender, SelectionChangedEventArgs e)
         {
-            FrameworkElement fe = GetElement(((ComboView.SelectedItem as TransitionViewMetaData)).ToString());
+            FrameworkElement fe = GetElement((ComboView.SelectedItem as TransitionViewMetaData).ToString());
             ActivateView(fe);
         }
 
