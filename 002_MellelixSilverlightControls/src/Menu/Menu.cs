@@ -339,10 +339,11 @@ namespace Mellelix.Silverlight.Controls.Menu
             this.SetValue(Canvas.TopProperty, menuPosition.Y);
 
             // only show if this menu is hidden or still fading out from a Hide
-            if (this.Visibility == Visibility.Collapsed || (animatingVisibility && visibilityAnimation.To == 0.0))
+            bool fadingOut = animatingVisibility && visibilityAnimation.To == 0.0;
+            if (this.Visibility == Visibility.Collapsed || fadingOut)
             {
                 // only animate if we aren't currently animating, unless it is that fade out
-                if (!animatingVisibility || visibilityAnimation.To == 0.0)
+                if (!animatingVisibility || fadingOut)
                 {
                     // flag as animating the visibility
                     animatingVisibility = true;
