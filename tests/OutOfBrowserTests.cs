@@ -15,9 +15,9 @@ public class OutOfBrowserTests : IDisposable
     readonly List<string> page = new List<string>();
 
     // the app started as the host starts it, its loading screen done
-    void Start(bool outOfBrowser)
+    void Start(bool outOfBrowser, string zip = "WordResources.zip")
     {
-        Plugin.Start(typeof(App).Assembly, new Dictionary<string, string> { ["ResourceZIP"] = "WordResources.zip" }, outOfBrowser);
+        Plugin.Start(typeof(App).Assembly, new Dictionary<string, string> { ["ResourceZIP"] = zip }, outOfBrowser);
         Plugin.Advance(1500);
     }
 
@@ -97,8 +97,7 @@ public class OutOfBrowserTests : IDisposable
     public void AnUnhandledErrorIsReportedToThePage()
     {
         // a zip the server does not have: the download fails
-        Plugin.Start(typeof(App).Assembly, new Dictionary<string, string> { ["ResourceZIP"] = "Missing.zip" }, false);
-        Plugin.Advance(1500);
+        Start(false, "Missing.zip");
         Assert.Single(page);
         Assert.StartsWith("error: Unhandled Error in Silverlight Application ", page[0]);
     }
